@@ -1,0 +1,7 @@
+namespace CustomUIControls
+{
+    /// <summary>
+    /// Handlers receive the raising control as sender plus the popup arguments.
+    /// </summary>
+    public delegate void ImageListPopupEventHandler(object sender, ImageListPopupEventArgs ilpea);
+}
