@@ -5,3 +5,10 @@ namespace CustomUIControls
     /// </summary>
     public delegate void ImageListPopupEventHandler(object sender, ImageListPopupEventArgs ilpea);
 }
+
+namespace CustomUIControls
+{
+    public class ImageListPopupEventArgs : System.EventArgs
+    {
+    }
+}

@@ -39,8 +39,8 @@ namespace ixviTia.Common.Data
         }
 
         /// <summary>
-        /// Returns one row for these keys whose belastungsstrom is at least calcBelastungsstrom, or
-        /// null if none reaches it.
+        /// Returns the row for these keys with the smallest belastungsstrom that is at least
+        /// calcBelastungsstrom, i.e. the next cable, or null if none reaches it.
         /// </summary>
         public IRBelastungsstrom getNextNormKabelDurchmesser(int spannung, string materialLeiter,
             string verlegeart, string materialIsolierung, decimal calcBelastungsstrom)
@@ -52,6 +52,7 @@ namespace ixviTia.Common.Data
                 .Add(Restrictions.Eq("verlegeart", verlegeart))
                 .Add(Restrictions.Eq("material_isolierung", materialIsolierung))
                 .Add(Restrictions.Ge("belastungsstrom", calcBelastungsstrom))
+                .AddOrder(Order.Asc("belastungsstrom"))
                 .SetMaxResults(1)
                 .UniqueResult<IRBelastungsstrom>();
         }

@@ -24,8 +24,12 @@ namespace ixviTia.Common.Data
             {
                 // The relative file name is resolved against the process's current working
                 // directory, so the tool must start from the folder holding the database.
+                SQLiteConfiguration database = SQLiteConfiguration.Standard.UsingFile("idim.sqlite");
+                // On Mono, System.Data.SQLite is missing: Mono's own provider takes its place.
+                if (System.Type.GetType("Mono.Runtime") != null)
+                    database = database.Driver<MonoSqliteDriver>();
                 _instance = Fluently.Configure()
-                .Database(SQLiteConfiguration.Standard.UsingFile("idim.sqlite"))
+                .Database(database)
                 .Mappings(m => m.FluentMappings.AddFromAssemblyOf<F1HaeufungMap>())
                 .Mappings(m => m.FluentMappings.AddFromAssemblyOf<F4UmgebungstemperaturenMap>())
                 .Mappings(m => m.FluentMappings.AddFromAssemblyOf<F5ErdbodenwaermewiderstandMap>())

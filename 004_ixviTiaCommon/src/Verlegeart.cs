@@ -1,0 +1,11 @@
+using System;
+
+namespace ixviTia.Common
+{
+	[Serializable()]
+	public class Verlegeart
+	{
+		public long id;
+		public string langBezeichnung;
+	}
+}
