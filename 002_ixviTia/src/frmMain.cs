@@ -1,16 +1,6 @@
 namespace ixviTia {
-    using Dotnetrix.Controls;
-    using ixviTia.business;
-    using ixviTia.calc;
-    using ixviTia.calc.entity;
-    using ixviTia.common;
-    using ixviTia.Entities;
-    using ixviTia.entity;
     using ixviTia.helper;
-    using ixviTia.pdf;
-    using ixviTia.pdf.writer;
     using ixviTia.Properties;
-    using ixviTia.service;
     using System;
     using System.Drawing;
     using System.Resources;
@@ -18,6 +8,11 @@ namespace ixviTia {
 
     public partial class frmMain : Form
     {
+        public frmMain()
+        {
+            InitializeComponent();
+        }
+
         private void pbHilfe_MouseEnter(object sender, EventArgs e)
         {
             // Only an exact PictureBox is handled; senders of derived types are ignored.
