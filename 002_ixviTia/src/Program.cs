@@ -1,4 +1,6 @@
 using System;
+using System.Globalization;
+using System.Threading;
 using System.Windows.Forms;
 using Common;
 using ixviTia.Common;
@@ -15,6 +17,8 @@ namespace ixviTia
         [STAThread]
         static void Main()
         {
+            // The program reads and shows numbers the German way (decimal comma), as its input filters expect.
+            Thread.CurrentThread.CurrentCulture = new CultureInfo("de-DE");
             Application.EnableVisualStyles();
             Application.SetCompatibleTextRenderingDefault(false);
 

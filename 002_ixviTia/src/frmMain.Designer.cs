@@ -41,6 +41,8 @@ namespace ixviTia
             this.pbHilfeD2 = new System.Windows.Forms.PictureBox();
             this.pbHilfeK1 = new System.Windows.Forms.PictureBox();
             this.lblProjektbeschreibung = new System.Windows.Forms.Label();
+            this.lblBerechnungsart = new System.Windows.Forms.Label();
+            this.cboBerechnungsart = new System.Windows.Forms.ComboBox();
             this.txtProjektbeschreibung = new System.Windows.Forms.TextBox();
             this.panel19 = new System.Windows.Forms.Panel();
             this.lblNormverband = new System.Windows.Forms.Label();
@@ -92,6 +94,8 @@ namespace ixviTia
             this.tabPageGrundeinstellungen.Controls.Add(this.lblProjektbeschreibung);
             this.tabPageGrundeinstellungen.Controls.Add(this.txtProjektbeschreibung);
             this.tabPageGrundeinstellungen.Controls.Add(this.panel19);
+            this.tabPageGrundeinstellungen.Controls.Add(this.lblBerechnungsart);
+            this.tabPageGrundeinstellungen.Controls.Add(this.cboBerechnungsart);
             this.tabPageGrundeinstellungen.Location = new System.Drawing.Point(4, 22);
             this.tabPageGrundeinstellungen.Name = "tabPageGrundeinstellungen";
             this.tabPageGrundeinstellungen.Size = new System.Drawing.Size(992, 674);
@@ -255,7 +259,7 @@ namespace ixviTia
             // 
             this.pbHilfeW1.BackColor = System.Drawing.Color.SteelBlue;
             this.pbHilfeW1.Cursor = System.Windows.Forms.Cursors.Help;
-            this.pbHilfeW1.Location = new System.Drawing.Point(630, 12);
+            this.pbHilfeW1.Location = new System.Drawing.Point(642, 12);
             this.pbHilfeW1.Name = "pbHilfeW1";
             this.pbHilfeW1.Size = new System.Drawing.Size(16, 16);
             this.pbHilfeW1.TabStop = false;
@@ -267,7 +271,7 @@ namespace ixviTia
             // 
             this.pbHilfeV1.BackColor = System.Drawing.Color.SteelBlue;
             this.pbHilfeV1.Cursor = System.Windows.Forms.Cursors.Help;
-            this.pbHilfeV1.Location = new System.Drawing.Point(630, 12);
+            this.pbHilfeV1.Location = new System.Drawing.Point(642, 12);
             this.pbHilfeV1.Name = "pbHilfeV1";
             this.pbHilfeV1.Size = new System.Drawing.Size(16, 16);
             this.pbHilfeV1.TabStop = false;
@@ -279,7 +283,7 @@ namespace ixviTia
             // 
             this.pbHilfeEFG.BackColor = System.Drawing.Color.SteelBlue;
             this.pbHilfeEFG.Cursor = System.Windows.Forms.Cursors.Help;
-            this.pbHilfeEFG.Location = new System.Drawing.Point(630, 36);
+            this.pbHilfeEFG.Location = new System.Drawing.Point(642, 36);
             this.pbHilfeEFG.Name = "pbHilfeEFG";
             this.pbHilfeEFG.Size = new System.Drawing.Size(16, 16);
             this.pbHilfeEFG.TabStop = false;
@@ -291,7 +295,7 @@ namespace ixviTia
             // 
             this.pbHilfeFG.BackColor = System.Drawing.Color.SteelBlue;
             this.pbHilfeFG.Cursor = System.Windows.Forms.Cursors.Help;
-            this.pbHilfeFG.Location = new System.Drawing.Point(630, 60);
+            this.pbHilfeFG.Location = new System.Drawing.Point(642, 60);
             this.pbHilfeFG.Name = "pbHilfeFG";
             this.pbHilfeFG.Size = new System.Drawing.Size(16, 16);
             this.pbHilfeFG.TabStop = false;
@@ -303,7 +307,7 @@ namespace ixviTia
             // 
             this.pbHilfeD2.BackColor = System.Drawing.Color.SteelBlue;
             this.pbHilfeD2.Cursor = System.Windows.Forms.Cursors.Help;
-            this.pbHilfeD2.Location = new System.Drawing.Point(630, 84);
+            this.pbHilfeD2.Location = new System.Drawing.Point(642, 84);
             this.pbHilfeD2.Name = "pbHilfeD2";
             this.pbHilfeD2.Size = new System.Drawing.Size(16, 16);
             this.pbHilfeD2.TabStop = false;
@@ -315,7 +319,7 @@ namespace ixviTia
             // 
             this.pbHilfeK1.BackColor = System.Drawing.Color.SteelBlue;
             this.pbHilfeK1.Cursor = System.Windows.Forms.Cursors.Help;
-            this.pbHilfeK1.Location = new System.Drawing.Point(630, 12);
+            this.pbHilfeK1.Location = new System.Drawing.Point(642, 12);
             this.pbHilfeK1.Name = "pbHilfeK1";
             this.pbHilfeK1.Size = new System.Drawing.Size(16, 16);
             this.pbHilfeK1.TabStop = false;
@@ -330,6 +334,23 @@ namespace ixviTia
             this.lblProjektbeschreibung.Name = "lblProjektbeschreibung";
             this.lblProjektbeschreibung.Size = new System.Drawing.Size(200, 13);
             this.lblProjektbeschreibung.Text = "Projektbeschreibung (höchstens 5 Zeilen):";
+            // 
+            // lblBerechnungsart
+            // 
+            this.lblBerechnungsart.AutoSize = true;
+            this.lblBerechnungsart.Location = new System.Drawing.Point(12, 150);
+            this.lblBerechnungsart.Name = "lblBerechnungsart";
+            this.lblBerechnungsart.Size = new System.Drawing.Size(100, 13);
+            this.lblBerechnungsart.Text = "Berechnungsart:";
+            // 
+            // cboBerechnungsart
+            // 
+            this.cboBerechnungsart.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.cboBerechnungsart.Location = new System.Drawing.Point(12, 170);
+            this.cboBerechnungsart.Name = "cboBerechnungsart";
+            this.cboBerechnungsart.Size = new System.Drawing.Size(300, 21);
+            this.cboBerechnungsart.TabIndex = 1;
+            this.cboBerechnungsart.SelectedIndexChanged += new System.EventHandler(this.cboBerechnungsart_SelectedIndexChanged);
             // 
             // txtProjektbeschreibung
             // 
@@ -428,6 +449,8 @@ namespace ixviTia
         private System.Windows.Forms.PictureBox pbHilfeD2;
         private System.Windows.Forms.PictureBox pbHilfeK1;
         private System.Windows.Forms.Label lblProjektbeschreibung;
+        private System.Windows.Forms.Label lblBerechnungsart;
+        private System.Windows.Forms.ComboBox cboBerechnungsart;
         private System.Windows.Forms.TextBox txtProjektbeschreibung;
         private System.Windows.Forms.Panel panel19;
         private System.Windows.Forms.Label lblNormverband;

@@ -1,16 +1,142 @@
 namespace ixviTia {
+    using ixviTia.Calculation;
+    using ixviTia.Common;
     using ixviTia.helper;
     using ixviTia.Properties;
     using System;
+    using System.Collections.Generic;
     using System.Drawing;
+    using System.IO;
     using System.Resources;
     using System.Windows.Forms;
 
     public partial class frmMain : Form
     {
+        private NormCollection normen;
+        private DefaultValues defaultValues;
+        private Projekt projekt;
+        private ICalculation calculation;
+        private readonly List<Control> calculationPanels = new List<Control>();
+
+        /// <summary>
+        /// Loads the norm data and the default values beside the program and starts with the
+        /// first calculation type.
+        /// </summary>
         public frmMain()
         {
             InitializeComponent();
+            string dir = AppDomain.CurrentDomain.BaseDirectory;
+            this.normen = NormCollection.LoadFromFile(Path.Combine(dir, "Normen.xml"));
+            this.defaultValues = DefaultValues.LoadFromFile(Path.Combine(dir, "DefaultValues.xml"));
+            this.cboBerechnungsart.Items.Add(CalculationType.Kabel);
+            this.cboBerechnungsart.SelectedIndex = 0;
+        }
+
+        /// <summary>
+        /// Creates the module of the chosen calculation type with a new project and puts its
+        /// panels into the Eingabe, Verlegung, Kontrolle and Ergebnis tabs.
+        /// </summary>
+        private void cboBerechnungsart_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            switch ((CalculationType)this.cboBerechnungsart.SelectedItem)
+            {
+                case CalculationType.Kabel:
+                    CalcKabel kabel = new CalcKabel();
+                    kabel.PanelChange += this.calculation_PanelChange;
+                    kabel.FocusChange += this.calculation_FocusChange;
+                    this.calculation = kabel;
+                    break;
+            }
+            this.projekt = new Projekt { projektbeschreibung = this.txtProjektbeschreibung.Text };
+            this.calculation.Init(this.projekt, this.defaultValues);
+            this.calculation.checkLeitfaehigkeit();
+            this.calculation.setPanelValues();
+
+            foreach (Control panel in this.calculationPanels)
+                panel.Parent.Controls.Remove(panel);
+            this.calculationPanels.Clear();
+            this.addPanel(this.tabPageEingabe, this.calculation.GetEingabePanel);
+            this.addPanel(this.tabPageVerlegung, this.calculation.GetVerlegungsPanel);
+            this.addPanel(this.tabPageKontrolle, this.calculation.GetKontrollPanel);
+            this.addPanel(this.tabPageErgebnis, this.calculation.GetErgebnisPanel);
+        }
+
+        private void addPanel(TabPage page, UserControl panel)
+        {
+            if (panel == null)
+                return;
+            panel.Location = new Point(0, 0);
+            page.Controls.Add(panel);
+            this.calculationPanels.Add(panel);
+        }
+
+        private TabPage tabPageFor(TabType tab)
+        {
+            switch (tab)
+            {
+                case TabType.Grundeinstellungen: return this.tabPageGrundeinstellungen;
+                case TabType.Leitungsabschnitt: return this.tabPageLeitungsabschnitt;
+                case TabType.Eingabe:
+                case TabType.NeuerrichtungEingabe: return this.tabPageEingabe;
+                case TabType.EingabeVerlegung:
+                case TabType.NeuerrichtungEingabeVerlegung: return this.tabPageVerlegung;
+                case TabType.NeuerrichtungKontrolle: return this.tabPageKontrolle;
+                default: return this.tabPageErgebnis;
+            }
+        }
+
+        /// <summary>
+        /// A panel is done: its values go into the project; with a wrong input its message shows
+        /// and the tab stays, else the calculation runs before the results come forward, and the
+        /// named tab comes forward.
+        /// </summary>
+        private void calculation_PanelChange(TabType tab)
+        {
+            this.calculation.getEingabeValues();
+            this.calculation.getVerlegungsValues();
+            string message = this.calculation.validateInputValues();
+            if (message.Length == 0)
+                message = this.calculation.validateVerlegungsValues();
+            if (message.Length > 0)
+            {
+                MessageBox.Show(message, Settings.ProgramType, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                return;
+            }
+            if (tab == TabType.Ergebnis || tab == TabType.NeuerrichtungErgebnis)
+            {
+                this.calculation.CalculateCable(this.normen.Latest);
+                this.calculation.setErgebnisPanel();
+            }
+            else
+                this.calculation.setVerlegungsPanel();
+            this.tabControlMain.SelectedTab = this.tabPageFor(tab);
+        }
+
+        /// <summary>
+        /// A result link was clicked: its Tag "Tab/Field" names the tab to bring forward and the
+        /// input field (named with a three-letter prefix and the field) to focus.
+        /// </summary>
+        private void calculation_FocusChange(Control sender)
+        {
+            string[] tag = ((string)sender.Tag).Split('/');
+            TabPage page = this.tabPageFor((TabType)Enum.Parse(typeof(TabType), tag[0]));
+            this.tabControlMain.SelectedTab = page;
+            Control field = tag.Length > 1 ? findField(page, tag[1]) : null;
+            if (field != null)
+                field.Focus();
+        }
+
+        private static Control findField(Control parent, string field)
+        {
+            foreach (Control control in parent.Controls)
+            {
+                if (control.Name.Length > 3 && control.Name.Substring(3) == field)
+                    return control;
+                Control found = findField(control, field);
+                if (found != null)
+                    return found;
+            }
+            return null;
         }
 
         private void pbHilfe_MouseEnter(object sender, EventArgs e)
@@ -157,6 +283,8 @@ namespace ixviTia {
                     callFromRefresh = false;
                 }
             }
+            if (this.projekt != null)
+                this.projekt.projektbeschreibung = txtProjektbeschreibung.Text;
         }
 
         protected override void Dispose(bool disposing)

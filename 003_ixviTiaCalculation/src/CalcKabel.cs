@@ -108,14 +108,14 @@ namespace ixviTia.Calculation
             if (sender.GetType().Equals(this.eingabePanel.GetType()))
             {
                 //Tab im Vordergrund wechseln
-                OnPanelChange(TabType.tabVerlegung);
+                OnPanelChange(TabType.EingabeVerlegung);
 
                 //Verlegungswerte umwandeln und übergeben
                 this.verlegungsPanel.getValues(actualProject);
             }
             else
                 //Tab im Vordergrund wechseln
-                OnPanelChange(TabType.tabErgebnis);
+                OnPanelChange(TabType.Ergebnis);
         }
 
         public void LinkClickFunction(System.Windows.Forms.Control sender)
@@ -243,10 +243,10 @@ namespace ixviTia.Calculation
         {
             get
             {
-                return CalculationType.kabelCalc.ToString();
+                return CalculationType.Kabel.ToString();
             }
 
-            // Assigned values are ignored; the getter always reports kabelCalc.
+            // Assigned values are ignored; the getter always reports Kabel.
             set
             { 
                 //nicht verwendet

@@ -7,16 +7,9 @@ namespace ixviTia.Common
 	/// conductor (id, value = conductivity).
 	/// </summary>
 	[Serializable()]
-	public class ListValue
+	public class ListValue : AddValue
 	{
-		public long id;
-		public string name;
 		public double value;
-
-		public override string ToString()
-		{
-			return this.name;
-		}
 	}
 
 	/// <summary>
