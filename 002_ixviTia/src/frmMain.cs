@@ -29,6 +29,8 @@ namespace ixviTia {
             this.normen = NormCollection.LoadFromFile(Path.Combine(dir, "Normen.xml"));
             this.defaultValues = DefaultValues.LoadFromFile(Path.Combine(dir, "DefaultValues.xml"));
             this.cboBerechnungsart.Items.Add(CalculationType.Kabel);
+            this.cboBerechnungsart.Items.Add(CalculationType.Parallelkabel);
+            this.cboBerechnungsart.Items.Add(CalculationType.Versorgungsleitung);
             this.cboBerechnungsart.SelectedIndex = 0;
         }
 
@@ -45,6 +47,18 @@ namespace ixviTia {
                     kabel.PanelChange += this.calculation_PanelChange;
                     kabel.FocusChange += this.calculation_FocusChange;
                     this.calculation = kabel;
+                    break;
+                case CalculationType.Parallelkabel:
+                    CalcParallelkabel parallelkabel = new CalcParallelkabel();
+                    parallelkabel.PanelChange += this.calculation_PanelChange;
+                    parallelkabel.FocusChange += this.calculation_FocusChange;
+                    this.calculation = parallelkabel;
+                    break;
+                case CalculationType.Versorgungsleitung:
+                    CalcSteigleitung steigleitung = new CalcSteigleitung();
+                    steigleitung.PanelChange += this.calculation_PanelChange;
+                    steigleitung.FocusChange += this.calculation_FocusChange;
+                    this.calculation = steigleitung;
                     break;
             }
             this.projekt = new Projekt { projektbeschreibung = this.txtProjektbeschreibung.Text };

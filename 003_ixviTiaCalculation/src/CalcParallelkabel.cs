@@ -75,14 +75,14 @@ namespace ixviTia.Calculation
     /// <param name="sender">ausloesende Ereignis</param>
     public void ChangeFunction(object sender)
     {
-      // A change on the input panel also copies the laying panel's values into the project. Any
-      // other sender is reported as a laying change.
+      // A change on the input panel brings the laying tab forward and also copies the laying
+      // panel's values into the project. Any other sender brings the results tab forward.
       if (sender.GetType().Equals(this.eingabePanel.GetType()))
       {
-        OnPanelChange(TabType.Eingabe);
+        OnPanelChange(TabType.EingabeVerlegung);
         this.verlegungsPanel.getValues(this.actualProject);
       }
-      else OnPanelChange(TabType.Verlegung);
+      else OnPanelChange(TabType.Ergebnis);
     }
     /// <summary>
     /// LinkClick-Event, Weiterlietung

@@ -64,15 +64,15 @@ namespace ixviTia.Calculation
 
         public void ChangeFunction(object sender)
         {
-            // Matches on the runtime type, so any sender other than the input panel is treated as
-            // the routing panel.
+            // Matches on the runtime type: the input panel brings the laying tab forward, any other
+            // sender (the routing panel) the results tab.
             if (sender.GetType().Equals(eingabePanel.GetType()))
             {
-                OnPanelChange(TabType.eingabe);
+                OnPanelChange(TabType.EingabeVerlegung);
                 verlegungsPanel.getValues(actualProject);
             }
             else
-                OnPanelChange(TabType.verlegung);
+                OnPanelChange(TabType.Ergebnis);
         }
 
         public void LinkClickFunction(System.Windows.Forms.Control sender)
@@ -189,9 +189,9 @@ namespace ixviTia.Calculation
         {
             get
             {
-                return CalculationType.Steigleitung.ToString();
+                return CalculationType.Versorgungsleitung.ToString();
             }
-            // Assigned values are ignored, and the type is always Steigleitung.
+            // Assigned values are ignored, and the type is always Versorgungsleitung.
             set
             {
             }
@@ -415,7 +415,7 @@ namespace ixviTia.Calculation
                     actualProject.v_faktorHaeufung = normValues.tableFaktorHaeufung.getValue(actualProject.eingabeAnzStromkreise, actualProject.eingabeAnordnung.Value);
             }
 
-            actualProject.v_faktorTemp = normValues.tableFaktorTemperatur.getValue(actualProject.eingabeUmgTemperatur, actualProject.eingabeVerlegeart.Value);
+            actualProject.v_faktorTemp = normValues.tableFaktorTemperatur.getValue(actualProject.eingabeUmgTemperatur, actualProject.eingabeIsolierung.Value);
 
             // Starts from the larger of the current-based cross-section and ergQuerSpann. For
             // example, 10 and 16 give a start of 16 before the table snaps it to a listed size.

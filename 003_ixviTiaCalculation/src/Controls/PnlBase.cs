@@ -17,7 +17,8 @@ namespace ixviTia.Calculation.Controls
 
         public PnlBase()
         {
-            this.Size = new Size(640, 640);
+            this.Size = new Size(640, 660);
+            this.AutoScroll = true;
             this.rows = new PanelRows(this, 12, 8, 230);
         }
 

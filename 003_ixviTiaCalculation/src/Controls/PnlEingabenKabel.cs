@@ -19,9 +19,18 @@ namespace ixviTia.Calculation.Controls
         protected TextBox txtBetriebsstrom, txtLaenge, txtSpannungsabfall, txtCosPhi, txtBrandLaenge, txtSpannungKurz, txtVorwiderstand;
         protected CheckBox chkBrand, chkKurz;
         protected Label lblLeitfaehigkeit, lblLaengenEinheit, lblBrandLaengenEinheit;
+        protected Button btnWeiter;
         private double leitfaehigkeitAl, leitfaehigkeitCu;
 
         public PnlEingabenKabel(ListValues listVals)
+            : this(listVals, true)
+        {
+        }
+
+        /// <summary>
+        /// Without the fire-section check its fields stay off the panel (and unchecked).
+        /// </summary>
+        protected PnlEingabenKabel(ListValues listVals, bool brandabschnitt)
         {
             this.rows.Heading("Netz und Last");
             this.rows.Add("Spannung:", this.cboSpannung = Auswahl("cboSpannung", listVals.spannung), null);
@@ -34,16 +43,22 @@ namespace ixviTia.Calculation.Controls
             this.lblLaengenEinheit = this.rows.Add("Leitungslänge:", this.txtLaenge = this.Zahl("txtLaenge", false), "m");
             this.rows.Add("Zulässiger Spannungsfall:", this.txtSpannungsabfall = this.Zahl("txtSpannungsabfall", false), "%");
             this.rows.Heading("Prüfungen");
-            this.rows.Add("Brandabschnitt prüfen:", this.chkBrand = new CheckBox { Name = "chkBrand", Width = 20 }, null);
-            this.lblBrandLaengenEinheit = this.rows.Add("Länge im Brandabschnitt:", this.txtBrandLaenge = this.Zahl("txtBrandLaenge", false), "m");
+            this.chkBrand = new CheckBox { Name = "chkBrand", Width = 20 };
+            this.txtBrandLaenge = this.Zahl("txtBrandLaenge", false);
             this.cboBrandklasse = new ComboBox { Name = "cboBrandklasse", DropDownStyle = ComboBoxStyle.DropDownList, Width = 90 };
             this.cboBrandklasse.Items.AddRange(new object[] { "E 30", "E 60", "E 90" });
-            this.rows.Add("Funktionserhalt:", this.cboBrandklasse, null);
+            this.lblBrandLaengenEinheit = new Label();
+            if (brandabschnitt)
+            {
+                this.rows.Add("Brandabschnitt prüfen:", this.chkBrand, null);
+                this.lblBrandLaengenEinheit = this.rows.Add("Länge im Brandabschnitt:", this.txtBrandLaenge, "m");
+                this.rows.Add("Funktionserhalt:", this.cboBrandklasse, null);
+            }
             this.rows.Add("Kurzschluss prüfen:", this.chkKurz = new CheckBox { Name = "chkKurz", Width = 20 }, null);
             this.rows.Add("Art des Stromkreises:", this.cboStromkreis = Auswahl("cboStromkreis", listVals.stromkreis), null);
             this.rows.Add("Spannung gegen Erde U0:", this.txtSpannungKurz = this.Zahl("txtSpannungKurz", false), "V");
             this.rows.Add("Vorwiderstand Zv:", this.txtVorwiderstand = this.Zahl("txtVorwiderstand", false), "Ω");
-            this.Schaltflaeche("Weiter", delegate { this.OnChange(); });
+            this.btnWeiter = this.Schaltflaeche("Weiter", delegate { this.OnChange(); });
             this.cboLeiter.SelectedIndexChanged += delegate { this.zeigeLeitfaehigkeit(); };
         }
 

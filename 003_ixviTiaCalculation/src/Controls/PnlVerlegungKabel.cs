@@ -30,13 +30,23 @@ namespace ixviTia.Calculation.Controls
         private int anzAdern = 2;
 
         public PnlVerlegungKabel(ListValues listVals)
+            : this(listVals, true)
+        {
+        }
+
+        /// <summary>
+        /// Without the number of circuits its field stays off the panel.
+        /// </summary>
+        protected PnlVerlegungKabel(ListValues listVals, bool stromkreise)
         {
             this.rows.Heading("Verlegung");
             this.rows.Add("Verlegeart:", this.cboVerlegung = Auswahl("cboVerlegung", listVals.verlegung), null);
             this.rows.Add("Verlegung:", this.cboVerlegeart = Auswahl("cboVerlegeart", listVals.verlegeArt), null);
             this.rows.Add("Verlegeanordnung:", this.cboVerlegeAnordnung = Auswahl("cboVerlegeAnordnung", listVals.verlegeAnordnung), null);
             this.rows.Add("Anordnung der Leitungen:", this.cboAnordnung = Auswahl("cboAnordnung", listVals.anordnung), null);
-            this.rows.Add("Anzahl der Stromkreise:", this.txtAnzStromkreise = this.Zahl("txtAnzStromkreise", true), null);
+            this.txtAnzStromkreise = this.Zahl("txtAnzStromkreise", true);
+            if (stromkreise)
+                this.rows.Add("Anzahl der Stromkreise:", this.txtAnzStromkreise, null);
             this.rows.Add("Anzahl der Wannen/Roste:", this.txtAnzWannen = this.Zahl("txtAnzWannen", true), null);
             this.rows.Add("Umgebungstemperatur:", this.txtUmgTemperatur = this.Zahl("txtUmgTemperatur", true), "°C");
             this.picVerlegung = this.bild(this.rows.Top + 8);
