@@ -33,18 +33,18 @@ namespace ixviTia.Calculation.Controls
         protected PnlEingabenKabel(ListValues listVals, bool brandabschnitt)
         {
             this.rows.Heading("Netz und Last");
-            this.rows.Add("Spannung:", this.cboSpannung = Auswahl("cboSpannung", listVals.spannung), null);
-            this.rows.Add("Betriebsstrom IB:", this.txtBetriebsstrom = this.Zahl("txtBetriebsstrom", false), "A");
-            this.rows.Add("Leistungsfaktor cos φ:", this.txtCosPhi = this.Zahl("txtCosPhi", false), null);
+            this.rows.Add("Spannung:", this.cboSpannung = Felder.Auswahl("cboSpannung", listVals.spannung), null);
+            this.rows.Add("Betriebsstrom IB:", this.txtBetriebsstrom = Felder.Zahl("txtBetriebsstrom", false), "A");
+            this.rows.Add("Leistungsfaktor cos φ:", this.txtCosPhi = Felder.Zahl("txtCosPhi", false), null);
             this.rows.Heading("Leitung");
-            this.lblLeitfaehigkeit = this.rows.Add("Leitermaterial:", this.cboLeiter = Auswahl("cboLeiter", listVals.leiter), "");
-            this.rows.Add("Isolierung:", this.cboIsolierung = Auswahl("cboIsolierung", listVals.isolierung), null);
-            this.rows.Add("Schutzeinrichtung:", this.cboKennlinie = Auswahl("cboKennlinie", listVals.kennlinie), null);
-            this.lblLaengenEinheit = this.rows.Add("Leitungslänge:", this.txtLaenge = this.Zahl("txtLaenge", false), "m");
-            this.rows.Add("Zulässiger Spannungsfall:", this.txtSpannungsabfall = this.Zahl("txtSpannungsabfall", false), "%");
+            this.lblLeitfaehigkeit = this.rows.Add("Leitermaterial:", this.cboLeiter = Felder.Auswahl("cboLeiter", listVals.leiter), "");
+            this.rows.Add("Isolierung:", this.cboIsolierung = Felder.Auswahl("cboIsolierung", listVals.isolierung), null);
+            this.rows.Add("Schutzeinrichtung:", this.cboKennlinie = Felder.Auswahl("cboKennlinie", listVals.kennlinie), null);
+            this.lblLaengenEinheit = this.rows.Add("Leitungslänge:", this.txtLaenge = Felder.Zahl("txtLaenge", false), "m");
+            this.rows.Add("Zulässiger Spannungsfall:", this.txtSpannungsabfall = Felder.Zahl("txtSpannungsabfall", false), "%");
             this.rows.Heading("Prüfungen");
             this.chkBrand = new CheckBox { Name = "chkBrand", Width = 20 };
-            this.txtBrandLaenge = this.Zahl("txtBrandLaenge", false);
+            this.txtBrandLaenge = Felder.Zahl("txtBrandLaenge", false);
             this.cboBrandklasse = new ComboBox { Name = "cboBrandklasse", DropDownStyle = ComboBoxStyle.DropDownList, Width = 90 };
             this.cboBrandklasse.Items.AddRange(new object[] { "E 30", "E 60", "E 90" });
             this.lblBrandLaengenEinheit = new Label();
@@ -55,9 +55,9 @@ namespace ixviTia.Calculation.Controls
                 this.rows.Add("Funktionserhalt:", this.cboBrandklasse, null);
             }
             this.rows.Add("Kurzschluss prüfen:", this.chkKurz = new CheckBox { Name = "chkKurz", Width = 20 }, null);
-            this.rows.Add("Art des Stromkreises:", this.cboStromkreis = Auswahl("cboStromkreis", listVals.stromkreis), null);
-            this.rows.Add("Spannung gegen Erde U0:", this.txtSpannungKurz = this.Zahl("txtSpannungKurz", false), "V");
-            this.rows.Add("Vorwiderstand Zv:", this.txtVorwiderstand = this.Zahl("txtVorwiderstand", false), "Ω");
+            this.rows.Add("Art des Stromkreises:", this.cboStromkreis = Felder.Auswahl("cboStromkreis", listVals.stromkreis), null);
+            this.rows.Add("Spannung gegen Erde U0:", this.txtSpannungKurz = Felder.Zahl("txtSpannungKurz", false), "V");
+            this.rows.Add("Vorwiderstand Zv:", this.txtVorwiderstand = Felder.Zahl("txtVorwiderstand", false), "Ω");
             this.btnWeiter = this.Schaltflaeche("Weiter", delegate { this.OnChange(); });
             this.cboLeiter.SelectedIndexChanged += delegate { this.zeigeLeitfaehigkeit(); };
         }
@@ -89,7 +89,7 @@ namespace ixviTia.Calculation.Controls
         {
             long? id = ComboValues.SelectedId(this.cboLeiter);
             double kappa = id == 1 ? this.leitfaehigkeitAl : id == 2 ? this.leitfaehigkeitCu : 0;
-            this.lblLeitfaehigkeit.Text = kappa == 0 ? string.Empty : "κ = " + this.Zeige(kappa) + " m/(Ω·mm²)";
+            this.lblLeitfaehigkeit.Text = kappa == 0 ? string.Empty : "κ = " + Felder.Zeige(kappa) + " m/(Ω·mm²)";
         }
 
         public virtual void setValues(Projekt p)
@@ -99,16 +99,16 @@ namespace ixviTia.Calculation.Controls
             ComboValues.Select(this.cboIsolierung, p.eingabeIsolierung);
             ComboValues.Select(this.cboKennlinie, p.eingabeKennlinie);
             ComboValues.Select(this.cboStromkreis, p.eingabeStromkreis);
-            this.txtBetriebsstrom.Text = this.Zeige(p.eingabeBStrom);
-            this.txtCosPhi.Text = this.Zeige(p.eingabeCosPhi);
-            this.txtLaenge.Text = this.Zeige(p.eingabeLaenge);
-            this.txtSpannungsabfall.Text = this.Zeige(p.eingabeSpannungsabfall);
+            this.txtBetriebsstrom.Text = Felder.Zeige(p.eingabeBStrom);
+            this.txtCosPhi.Text = Felder.Zeige(p.eingabeCosPhi);
+            this.txtLaenge.Text = Felder.Zeige(p.eingabeLaenge);
+            this.txtSpannungsabfall.Text = Felder.Zeige(p.eingabeSpannungsabfall);
             this.chkBrand.Checked = p.eingabeCheckBrand;
-            this.txtBrandLaenge.Text = this.Zeige(p.eingabeBrandLaenge);
+            this.txtBrandLaenge.Text = Felder.Zeige(p.eingabeBrandLaenge);
             this.cboBrandklasse.SelectedIndex = Math.Max(0, Math.Min(2, p.eingabeBrandklasse / 30 - 1));
             this.chkKurz.Checked = p.eingabeCheckKurz;
-            this.txtSpannungKurz.Text = this.Zeige(p.eingabeSpannungKurz);
-            this.txtVorwiderstand.Text = this.Zeige(p.eingabeVorwiderstand);
+            this.txtSpannungKurz.Text = Felder.Zeige(p.eingabeSpannungKurz);
+            this.txtVorwiderstand.Text = Felder.Zeige(p.eingabeVorwiderstand);
         }
 
         public virtual void getValues(Projekt p)
@@ -118,16 +118,16 @@ namespace ixviTia.Calculation.Controls
             p.eingabeIsolierung = ComboValues.SelectedId(this.cboIsolierung);
             p.eingabeKennlinie = ComboValues.SelectedId(this.cboKennlinie);
             p.eingabeStromkreis = ComboValues.SelectedId(this.cboStromkreis);
-            p.eingabeBStrom = Wert(this.txtBetriebsstrom);
-            p.eingabeCosPhi = Wert(this.txtCosPhi);
-            p.eingabeLaenge = Wert(this.txtLaenge);
-            p.eingabeSpannungsabfall = Wert(this.txtSpannungsabfall);
+            p.eingabeBStrom = Felder.Wert(this.txtBetriebsstrom);
+            p.eingabeCosPhi = Felder.Wert(this.txtCosPhi);
+            p.eingabeLaenge = Felder.Wert(this.txtLaenge);
+            p.eingabeSpannungsabfall = Felder.Wert(this.txtSpannungsabfall);
             p.eingabeCheckBrand = this.chkBrand.Checked;
-            p.eingabeBrandLaenge = Wert(this.txtBrandLaenge);
+            p.eingabeBrandLaenge = Felder.Wert(this.txtBrandLaenge);
             p.eingabeBrandklasse = (this.cboBrandklasse.SelectedIndex + 1) * 30;
             p.eingabeCheckKurz = this.chkKurz.Checked;
-            p.eingabeSpannungKurz = Wert(this.txtSpannungKurz);
-            p.eingabeVorwiderstand = Wert(this.txtVorwiderstand);
+            p.eingabeSpannungKurz = Felder.Wert(this.txtSpannungKurz);
+            p.eingabeVorwiderstand = Felder.Wert(this.txtVorwiderstand);
         }
 
         /// <summary>
@@ -137,16 +137,16 @@ namespace ixviTia.Calculation.Controls
         {
             if (this.txtBetriebsstrom.Text.Trim().Length == 0)
                 return "Bitte geben Sie den Betriebsstrom ein.";
-            if (Wert(this.txtBetriebsstrom) <= 0)
+            if (Felder.Wert(this.txtBetriebsstrom) <= 0)
                 return "Der Betriebsstrom muss größer als 0 A sein.";
-            double cosPhi = Wert(this.txtCosPhi);
+            double cosPhi = Felder.Wert(this.txtCosPhi);
             if (cosPhi <= 0 || cosPhi > 1)
                 return "Der Leistungsfaktor cos φ muss größer als 0 und höchstens 1 sein.";
-            if (Wert(this.txtLaenge) > 0 && Wert(this.txtSpannungsabfall) <= 0)
+            if (Felder.Wert(this.txtLaenge) > 0 && Felder.Wert(this.txtSpannungsabfall) <= 0)
                 return "Bitte geben Sie den zulässigen Spannungsfall ein.";
-            if (this.chkBrand.Checked && (Wert(this.txtLaenge) <= 0 || Wert(this.txtBrandLaenge) <= 0))
+            if (this.chkBrand.Checked && (Felder.Wert(this.txtLaenge) <= 0 || Felder.Wert(this.txtBrandLaenge) <= 0))
                 return "Für die Prüfung des Brandabschnitts werden die Leitungslänge und die Länge im Brandabschnitt benötigt.";
-            if (this.chkKurz.Checked && Wert(this.txtSpannungKurz) <= 0)
+            if (this.chkKurz.Checked && Felder.Wert(this.txtSpannungKurz) <= 0)
                 return "Für die Kurzschlussprüfung wird die Spannung gegen Erde benötigt.";
             return string.Empty;
         }

@@ -17,7 +17,7 @@ namespace ixviTia.Calculation.Controls
         {
             this.rows.Heading("Bereits verlegte parallele Leitungen");
             for (int i = 0; i < this.txtParaKabel.Length; i++)
-                this.rows.Add("Querschnitt Leitung " + (i + 1) + ":", this.txtParaKabel[i] = this.Zahl("txtParaKabel" + (i + 1), false), "mm²");
+                this.rows.Add("Querschnitt Leitung " + (i + 1) + ":", this.txtParaKabel[i] = Felder.Zahl("txtParaKabel" + (i + 1), false), "mm²");
             this.btnWeiter.Top = this.rows.Top + 10;
         }
 
@@ -25,7 +25,7 @@ namespace ixviTia.Calculation.Controls
         {
             base.setValues(p);
             for (int i = 0; i < this.txtParaKabel.Length; i++)
-                this.txtParaKabel[i].Text = i < p.eingabeParaKabel.Length ? this.Zeige(p.eingabeParaKabel[i]) : string.Empty;
+                this.txtParaKabel[i].Text = i < p.eingabeParaKabel.Length ? Felder.Zeige(p.eingabeParaKabel[i]) : string.Empty;
         }
 
         public override void getValues(Projekt p)
@@ -33,15 +33,15 @@ namespace ixviTia.Calculation.Controls
             base.getValues(p);
             List<double> querschnitte = new List<double>();
             foreach (TextBox text in this.txtParaKabel)
-                if (Wert(text) > 0)
-                    querschnitte.Add(Wert(text));
+                if (Felder.Wert(text) > 0)
+                    querschnitte.Add(Felder.Wert(text));
             p.eingabeParaKabel = querschnitte.ToArray();
         }
 
         public override string validateValues()
         {
             string message = base.validateValues();
-            if (message.Length == 0 && Wert(this.txtParaKabel[0]) + Wert(this.txtParaKabel[1]) + Wert(this.txtParaKabel[2]) + Wert(this.txtParaKabel[3]) <= 0)
+            if (message.Length == 0 && Felder.Wert(this.txtParaKabel[0]) + Felder.Wert(this.txtParaKabel[1]) + Felder.Wert(this.txtParaKabel[2]) + Felder.Wert(this.txtParaKabel[3]) <= 0)
                 message = "Bitte geben Sie den Querschnitt mindestens einer bereits verlegten Leitung ein.";
             return message;
         }

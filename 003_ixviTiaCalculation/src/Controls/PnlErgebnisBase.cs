@@ -71,36 +71,17 @@ namespace ixviTia.Calculation.Controls
                 this.LinkClick(sender);
         }
 
-        /// <summary>
-        /// The name of the entry with this id.
-        /// </summary>
-        protected static string NameVon(AddValue[] werte, long? id)
-        {
-            foreach (AddValue wert in werte)
-                if (id.HasValue && wert.id == id.Value)
-                    return wert.name;
-            return string.Empty;
-        }
-
-        /// <summary>
-        /// A result: "---" when it is 0 (not found or not asked for).
-        /// </summary>
-        protected string Ergebnis(double wert)
-        {
-            return wert == 0 ? "---" : this.handler.doubleToString(wert, 2, false);
-        }
-
         public virtual void setValues(Projekt p)
         {
             this.lblMessage.Text = p.showMessage ? p.message : string.Empty;
             this.liLaSpannung.Text = p.eingabeSpannung == null ? string.Empty : p.eingabeSpannung.name;
-            this.liLaBstrom.Text = this.Ergebnis(p.eingabeBStrom);
+            this.liLaBstrom.Text = Felder.Ergebnis(p.eingabeBStrom);
             this.liLaLeiter.Text = p.eingabeLeiter == null ? string.Empty : p.eingabeLeiter.name;
-            this.liLaIsolierung.Text = NameVon(this.listVals.isolierung, p.eingabeIsolierung);
-            this.liLaKennlinie.Text = NameVon(this.listVals.kennlinie, p.eingabeKennlinie);
-            this.liLaLeitungsLaenge.Text = this.Ergebnis(p.eingabeLaenge);
-            this.liLaVerlegung.Text = NameVon(this.listVals.verlegung, p.eingabeVerlegung);
-            this.liLaAnordnung.Text = NameVon(this.listVals.anordnung, p.eingabeAnordnung);
+            this.liLaIsolierung.Text = Felder.NameVon(this.listVals.isolierung, p.eingabeIsolierung);
+            this.liLaKennlinie.Text = Felder.NameVon(this.listVals.kennlinie, p.eingabeKennlinie);
+            this.liLaLeitungsLaenge.Text = Felder.Ergebnis(p.eingabeLaenge);
+            this.liLaVerlegung.Text = Felder.NameVon(this.listVals.verlegung, p.eingabeVerlegung);
+            this.liLaAnordnung.Text = Felder.NameVon(this.listVals.anordnung, p.eingabeAnordnung);
             this.liLaUmgTemp.Text = p.eingabeUmgTemperatur.ToString();
         }
     }

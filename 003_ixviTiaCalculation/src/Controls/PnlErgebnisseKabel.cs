@@ -50,20 +50,20 @@ namespace ixviTia.Calculation.Controls
         {
             base.setValues(p);
             this.liLaAnzStromkreise.Text = p.eingabeAnzStromkreise.ToString();
-            this.lblQuerBStrom.Text = this.Ergebnis(p.ergQuerBstrom);
-            this.lblQuerSicherung.Text = this.Ergebnis(p.ergQuerSicherung);
-            this.lblQuerSpann.Text = this.Ergebnis(p.ergQuerSpann);
-            this.lblQuerBrand.Text = p.eingabeCheckBrand ? this.Ergebnis(p.ergQuerBrand) : "---";
-            this.lblQuerKurz.Text = p.eingabeCheckKurz ? this.Ergebnis(p.ergQuerKurz) : "---";
-            this.lblQuerNorm.Text = this.Ergebnis(p.ergQuerNorm);
-            this.lblBemessungsstrom.Text = this.Ergebnis(p.v_bemessungsstrom);
-            this.lblFaktorHaeufung.Text = this.Ergebnis(p.v_faktorHaeufung);
-            this.lblFaktorTemp.Text = this.Ergebnis(p.v_faktorTemp);
-            this.lblIz.Text = this.Ergebnis(p.ergIz);
-            this.lblIn.Text = this.Ergebnis(p.ergIn);
-            this.lblImpedanz.Text = this.Ergebnis(p.v_impedanz);
-            this.lblZs.Text = this.Ergebnis(p.ergZs);
-            this.lblFaktorKurz.Text = this.Ergebnis(p.v_FaktorKurz);
+            this.lblQuerBStrom.Text = Felder.Ergebnis(p.ergQuerBstrom);
+            this.lblQuerSicherung.Text = Felder.Ergebnis(p.ergQuerSicherung);
+            this.lblQuerSpann.Text = Felder.Ergebnis(p.ergQuerSpann);
+            this.lblQuerBrand.Text = p.eingabeCheckBrand ? Felder.Ergebnis(p.ergQuerBrand) : "---";
+            this.lblQuerKurz.Text = p.eingabeCheckKurz ? Felder.Ergebnis(p.ergQuerKurz) : "---";
+            this.lblQuerNorm.Text = Felder.Ergebnis(p.ergQuerNorm);
+            this.lblBemessungsstrom.Text = Felder.Ergebnis(p.v_bemessungsstrom);
+            this.lblFaktorHaeufung.Text = Felder.Ergebnis(p.v_faktorHaeufung);
+            this.lblFaktorTemp.Text = Felder.Ergebnis(p.v_faktorTemp);
+            this.lblIz.Text = Felder.Ergebnis(p.ergIz);
+            this.lblIn.Text = Felder.Ergebnis(p.ergIn);
+            this.lblImpedanz.Text = Felder.Ergebnis(p.v_impedanz);
+            this.lblZs.Text = Felder.Ergebnis(p.ergZs);
+            this.lblFaktorKurz.Text = Felder.Ergebnis(p.v_FaktorKurz);
         }
     }
 }

@@ -50,27 +50,27 @@ namespace ixviTia.Calculation.Controls
         public override void setValues(Projekt p)
         {
             base.setValues(p);
-            this.liLaParaKabel.Text = string.Join(" + ", System.Array.ConvertAll(p.eingabeParaKabel, this.Ergebnis));
-            this.lblMaxA.Text = this.Ergebnis(p.v_maxA);
-            this.lblBemessungsstromAmax.Text = this.Ergebnis(p.v_bemessungsstromAmax);
-            this.lblFaktorHaeufungVorhanden.Text = this.Ergebnis(p.v_faktorHaeufung_vorhanden);
-            this.lblParaQuerGerechnet.Text = this.Ergebnis(p.ergParaQuerGerechnet);
-            this.lblParaQuerBestimmt.Text = this.Ergebnis(p.ergParaQuerBestimmt);
-            this.lblMaxAneu.Text = this.Ergebnis(p.v_maxAneu);
-            this.lblBemessungsstromAmaxNeu.Text = this.Ergebnis(p.v_bemessungsstromAmax_neu);
-            this.lblIznNeu.Text = this.Ergebnis(p.v_Izn_neu);
-            this.lblQuerSpannPara.Text = this.Ergebnis(p.ergQuerSpannPara);
-            this.lblQuerNorm.Text = this.Ergebnis(p.ergQuerNorm);
-            this.lblBemessungsstrom.Text = this.Ergebnis(p.v_bemessungsstrom);
-            this.lblFaktorHaeufung.Text = this.Ergebnis(p.v_faktorHaeufung);
-            this.lblFaktorTemp.Text = this.Ergebnis(p.v_faktorTemp);
-            this.lblIz.Text = this.Ergebnis(p.ergIz);
-            this.lblIn.Text = this.Ergebnis(p.ergIn);
-            this.lblQuerSicherung.Text = this.Ergebnis(p.ergQuerSicherung);
-            this.lblQuerKurz.Text = p.eingabeCheckKurz ? this.Ergebnis(p.ergQuerKurz) : "---";
-            this.lblFaktorKurz.Text = this.Ergebnis(p.v_FaktorKurz);
-            this.lblImpedanz.Text = this.Ergebnis(p.v_impedanz);
-            this.lblZs.Text = this.Ergebnis(p.ergZs);
+            this.liLaParaKabel.Text = string.Join(" + ", System.Array.ConvertAll(p.eingabeParaKabel, Felder.Ergebnis));
+            this.lblMaxA.Text = Felder.Ergebnis(p.v_maxA);
+            this.lblBemessungsstromAmax.Text = Felder.Ergebnis(p.v_bemessungsstromAmax);
+            this.lblFaktorHaeufungVorhanden.Text = Felder.Ergebnis(p.v_faktorHaeufung_vorhanden);
+            this.lblParaQuerGerechnet.Text = Felder.Ergebnis(p.ergParaQuerGerechnet);
+            this.lblParaQuerBestimmt.Text = Felder.Ergebnis(p.ergParaQuerBestimmt);
+            this.lblMaxAneu.Text = Felder.Ergebnis(p.v_maxAneu);
+            this.lblBemessungsstromAmaxNeu.Text = Felder.Ergebnis(p.v_bemessungsstromAmax_neu);
+            this.lblIznNeu.Text = Felder.Ergebnis(p.v_Izn_neu);
+            this.lblQuerSpannPara.Text = Felder.Ergebnis(p.ergQuerSpannPara);
+            this.lblQuerNorm.Text = Felder.Ergebnis(p.ergQuerNorm);
+            this.lblBemessungsstrom.Text = Felder.Ergebnis(p.v_bemessungsstrom);
+            this.lblFaktorHaeufung.Text = Felder.Ergebnis(p.v_faktorHaeufung);
+            this.lblFaktorTemp.Text = Felder.Ergebnis(p.v_faktorTemp);
+            this.lblIz.Text = Felder.Ergebnis(p.ergIz);
+            this.lblIn.Text = Felder.Ergebnis(p.ergIn);
+            this.lblQuerSicherung.Text = Felder.Ergebnis(p.ergQuerSicherung);
+            this.lblQuerKurz.Text = p.eingabeCheckKurz ? Felder.Ergebnis(p.ergQuerKurz) : "---";
+            this.lblFaktorKurz.Text = Felder.Ergebnis(p.v_FaktorKurz);
+            this.lblImpedanz.Text = Felder.Ergebnis(p.v_impedanz);
+            this.lblZs.Text = Felder.Ergebnis(p.ergZs);
         }
     }
 }

@@ -24,10 +24,10 @@ namespace ixviTia.Calculation.Controls
         public override void setValues(Projekt p)
         {
             base.setValues(p);
-            this.lblFaktorAWE.Text = this.Ergebnis(p.v_FaktorNutzungAWE);
-            this.lblFaktorVWE.Text = this.Ergebnis(p.v_FaktorNutzungVWE);
-            this.lblFaktorDLE.Text = this.Ergebnis(p.v_FaktorNutzungDLE);
-            this.lblFaktorNacht.Text = this.Ergebnis(p.v_FaktorNutzungNacht);
+            this.lblFaktorAWE.Text = Felder.Ergebnis(p.v_FaktorNutzungAWE);
+            this.lblFaktorVWE.Text = Felder.Ergebnis(p.v_FaktorNutzungVWE);
+            this.lblFaktorDLE.Text = Felder.Ergebnis(p.v_FaktorNutzungDLE);
+            this.lblFaktorNacht.Text = Felder.Ergebnis(p.v_FaktorNutzungNacht);
         }
     }
 }

@@ -40,15 +40,15 @@ namespace ixviTia.Calculation.Controls
         protected PnlVerlegungKabel(ListValues listVals, bool stromkreise)
         {
             this.rows.Heading("Verlegung");
-            this.rows.Add("Verlegeart:", this.cboVerlegung = Auswahl("cboVerlegung", listVals.verlegung), null);
-            this.rows.Add("Verlegung:", this.cboVerlegeart = Auswahl("cboVerlegeart", listVals.verlegeArt), null);
-            this.rows.Add("Verlegeanordnung:", this.cboVerlegeAnordnung = Auswahl("cboVerlegeAnordnung", listVals.verlegeAnordnung), null);
-            this.rows.Add("Anordnung der Leitungen:", this.cboAnordnung = Auswahl("cboAnordnung", listVals.anordnung), null);
-            this.txtAnzStromkreise = this.Zahl("txtAnzStromkreise", true);
+            this.rows.Add("Verlegeart:", this.cboVerlegung = Felder.Auswahl("cboVerlegung", listVals.verlegung), null);
+            this.rows.Add("Verlegung:", this.cboVerlegeart = Felder.Auswahl("cboVerlegeart", listVals.verlegeArt), null);
+            this.rows.Add("Verlegeanordnung:", this.cboVerlegeAnordnung = Felder.Auswahl("cboVerlegeAnordnung", listVals.verlegeAnordnung), null);
+            this.rows.Add("Anordnung der Leitungen:", this.cboAnordnung = Felder.Auswahl("cboAnordnung", listVals.anordnung), null);
+            this.txtAnzStromkreise = Felder.Zahl("txtAnzStromkreise", true);
             if (stromkreise)
                 this.rows.Add("Anzahl der Stromkreise:", this.txtAnzStromkreise, null);
-            this.rows.Add("Anzahl der Wannen/Roste:", this.txtAnzWannen = this.Zahl("txtAnzWannen", true), null);
-            this.rows.Add("Umgebungstemperatur:", this.txtUmgTemperatur = this.Zahl("txtUmgTemperatur", true), "°C");
+            this.rows.Add("Anzahl der Wannen/Roste:", this.txtAnzWannen = Felder.Zahl("txtAnzWannen", true), null);
+            this.rows.Add("Umgebungstemperatur:", this.txtUmgTemperatur = Felder.Zahl("txtUmgTemperatur", true), "°C");
             this.picVerlegung = this.bild(this.rows.Top + 8);
             this.picAnordnung = this.bild(this.rows.Top + 8);
             this.picAnordnung.Left = 200;
@@ -101,9 +101,9 @@ namespace ixviTia.Calculation.Controls
             p.eingabeVerlegeart = ComboValues.SelectedId(this.cboVerlegeart);
             p.eingabeVerlegeAnordnung = ComboValues.SelectedId(this.cboVerlegeAnordnung);
             p.eingabeAnordnung = ComboValues.SelectedId(this.cboAnordnung);
-            p.eingabeAnzStromkreise = (int)Wert(this.txtAnzStromkreise);
-            p.eingabeAnzWannen = (int)Wert(this.txtAnzWannen);
-            p.eingabeUmgTemperatur = (int)Wert(this.txtUmgTemperatur);
+            p.eingabeAnzStromkreise = (int)Felder.Wert(this.txtAnzStromkreise);
+            p.eingabeAnzWannen = (int)Felder.Wert(this.txtAnzWannen);
+            p.eingabeUmgTemperatur = (int)Felder.Wert(this.txtUmgTemperatur);
         }
     }
 }

@@ -20,7 +20,7 @@ namespace ixviTia.Calculation.Controls
             if (this.txtUmgTemperatur.Text.Trim().Length == 0)
                 return "Bitte geben Sie die Umgebungstemperatur ein.";
             long? anordnung = ComboValues.SelectedId(this.cboVerlegeAnordnung);
-            if ((anordnung == 4 || anordnung == 5) && Wert(this.txtAnzWannen) < 1)
+            if ((anordnung == 4 || anordnung == 5) && Felder.Wert(this.txtAnzWannen) < 1)
                 return "Bitte geben Sie die Anzahl der Kabelwannen bzw. Kabelroste ein.";
             return string.Empty;
         }
