@@ -45,6 +45,18 @@ namespace ixviTia.Common
 		public double eingabeBrandLaenge;
 		/// <summary>Fire-resistance class of the function maintenance in minutes (30, 60, 90).</summary>
 		public int eingabeBrandklasse = 30;
+		/// <summary>Power given off by the load (Pab), in the program's power unit.</summary>
+		public double eingabeLeistung;
+		/// <summary>Efficiency of the load; the power it takes in is Pzu = Pab / η.</summary>
+		public double eingabeWirkungsgrad = 1;
+		/// <summary>Simultaneity factor of the loads.</summary>
+		public double eingabeGZF = 1;
+		/// <summary>Share of the third harmonic in the phase current, in %.</summary>
+		public double eingabeOberwelle;
+		/// <summary>Cross-section chosen on the control tab (mm²); 0 keeps the calculated one.</summary>
+		public double eingabeQuerschnittGewaehlt;
+		/// <summary>Type of the cable laid, as entered on the control tab.</summary>
+		public string eingabeKabelart = string.Empty;
 		#endregion
 
 		#region Ergebnisse
@@ -141,6 +153,22 @@ namespace ixviTia.Common
 		}
 
 		/// <summary>
+		/// Voltage drop in V over the cable length with the standard cross-section.
+		/// </summary>
+		public double ergSpannungsfall
+		{
+			get { return this.spannungsfall(this.ergQuerNorm); }
+		}
+
+		/// <summary>
+		/// Voltage drop in V over the cable length with this cross-section; 0 without one.
+		/// </summary>
+		public double spannungsfall(double querschnitt)
+		{
+			return querschnitt <= 0 ? 0 : this.eingabeLaenge * this.spannungsfallJeMeter() / querschnitt;
+		}
+
+		/// <summary>
 		/// Comparison voltages of the short-circuit checks: the voltage that drives the
 		/// disconnection current Ia = m · In through the loop impedance, Zs · m · In. The cable
 		/// passes while it does not exceed the voltage it is compared with.
@@ -211,18 +239,26 @@ namespace ixviTia.Common
 		}
 
 		/// <summary>
-		/// A = k · L · IB · cos φ / (κ · ΔU) with k = √3 for three-phase and 2 for AC and DC
-		/// current (DC: cos φ = 1), ΔU the permitted share of the network voltage.
+		/// A = k · L · IB · cos φ / (κ · ΔU) with ΔU the permitted share of the network voltage.
 		/// </summary>
 		private double querschnittSpannungsabfall(double laenge)
 		{
-			if (laenge <= 0 || this.eingabeSpannung == null || this.eingabeLeiter == null
-				|| this.eingabeLeiter.value <= 0 || this.eingabeSpannungsabfall <= 0)
+			if (laenge <= 0 || this.eingabeSpannung == null || this.eingabeSpannungsabfall <= 0)
 				return 0;
-			double deltaU = this.eingabeSpannungsabfall / 100 * this.eingabeSpannung.value;
+			return laenge * this.spannungsfallJeMeter() / (this.eingabeSpannungsabfall / 100 * this.eingabeSpannung.value);
+		}
+
+		/// <summary>
+		/// k · IB · cos φ / κ, the voltage drop per metre of a cable of 1 mm², with k = √3 for
+		/// three-phase and 2 for AC and DC current (DC: cos φ = 1); 0 without network or conductor.
+		/// </summary>
+		private double spannungsfallJeMeter()
+		{
+			if (this.eingabeSpannung == null || this.eingabeLeiter == null || this.eingabeLeiter.value <= 0)
+				return 0;
 			double cosPhi = this.eingabeSpannung.id == 2 ? 1 : this.eingabeCosPhi;
 			double k = this.eingabeSpannung.id == 3 ? Math.Sqrt(3) : 2;
-			return k * laenge * this.eingabeBStrom * cosPhi / (this.eingabeLeiter.value * deltaU);
+			return k * this.eingabeBStrom * cosPhi / this.eingabeLeiter.value;
 		}
 	}
 }
