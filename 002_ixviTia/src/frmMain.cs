@@ -31,6 +31,7 @@ namespace ixviTia {
             this.cboBerechnungsart.Items.Add(CalculationType.Kabel);
             this.cboBerechnungsart.Items.Add(CalculationType.Parallelkabel);
             this.cboBerechnungsart.Items.Add(CalculationType.Versorgungsleitung);
+            this.cboBerechnungsart.Items.Add(CalculationType.NeuerrichtungKabel);
             this.cboBerechnungsart.SelectedIndex = 0;
         }
 
@@ -59,6 +60,14 @@ namespace ixviTia {
                     steigleitung.PanelChange += this.calculation_PanelChange;
                     steigleitung.FocusChange += this.calculation_FocusChange;
                     this.calculation = steigleitung;
+                    break;
+                case CalculationType.NeuerrichtungKabel:
+                    CalcNeuerrichtungKabel neuerrichtung = new CalcNeuerrichtungKabel();
+                    neuerrichtung.PanelChange += this.calculation_PanelChange;
+                    neuerrichtung.FocusChange += this.calculation_FocusChange;
+                    neuerrichtung.HelpIconEnter += this.pbHilfe_MouseEnter;
+                    neuerrichtung.HelpIconLeave += this.pbHilfe_MouseLeave;
+                    this.calculation = neuerrichtung;
                     break;
             }
             this.projekt = new Projekt { projektbeschreibung = this.txtProjektbeschreibung.Text };
@@ -101,8 +110,8 @@ namespace ixviTia {
 
         /// <summary>
         /// A panel is done: its values go into the project; with a wrong input its message shows
-        /// and the tab stays, else the calculation runs before the results come forward, and the
-        /// named tab comes forward.
+        /// and the tab stays, else the calculation runs before the results or the control tab
+        /// come forward, and the named tab comes forward.
         /// </summary>
         private void calculation_PanelChange(TabType tab)
         {
@@ -121,9 +130,26 @@ namespace ixviTia {
                 this.calculation.CalculateCable(this.normen.Latest);
                 this.calculation.setErgebnisPanel();
             }
+            else if (tab == TabType.NeuerrichtungKontrolle)
+            {
+                this.calculation.CalculateCable(this.normen.Latest);
+                this.calculation.setKontrollPanel();
+            }
             else
                 this.calculation.setVerlegungsPanel();
             this.tabControlMain.SelectedTab = this.tabPageFor(tab);
+        }
+
+        /// <summary>
+        /// When the results come forward after a control tab, they take its values.
+        /// </summary>
+        private void tabControlMain_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            if (this.tabControlMain.SelectedTab == this.tabPageErgebnis && this.calculation.GetKontrollPanel != null)
+            {
+                this.calculation.getKontrollValues();
+                this.calculation.setErgebnisPanel();
+            }
         }
 
         /// <summary>

@@ -77,14 +77,14 @@ namespace ixviTia.Calculation
             kontrollPanel.LinkClick += new PnlNeuerrichtungKontrolleKabel.LinkClickHandler(LinkClickFunction);
 
             // Events der Helpipictures
-            eingabePanel.HelpIconEnter += new PnlNeuerrichtungEingabenKabel.HelpIconEnterHandler(this.HelpIconEnter);
-            eingabePanel.HelpIconLeave += new PnlNeuerrichtungEingabenKabel.HelpIconLeaveHandler(this.HelpIconLeave);
+            eingabePanel.HelpIconEnter += new PnlNeuerrichtungEingabenKabel.HelpIconEnterHandler(this.OnHelpIconEnter);
+            eingabePanel.HelpIconLeave += new PnlNeuerrichtungEingabenKabel.HelpIconLeaveHandler(this.OnHelpIconLeave);
 
-            verlegungsPanel.HelpIconEnter += new PnlNeuerrichtungVerlegungKabel.HelpIconEnterHandler(this.HelpIconEnter);
-            verlegungsPanel.HelpIconLeave += new PnlNeuerrichtungVerlegungKabel.HelpIconLeaveHandler(this.HelpIconLeave);
+            verlegungsPanel.HelpIconEnter += new PnlNeuerrichtungVerlegungKabel.HelpIconEnterHandler(this.OnHelpIconEnter);
+            verlegungsPanel.HelpIconLeave += new PnlNeuerrichtungVerlegungKabel.HelpIconLeaveHandler(this.OnHelpIconLeave);
 
-            kontrollPanel.HelpIconEnter += new PnlNeuerrichtungKontrolleKabel.HelpIconEnterHandler(this.HelpIconEnter);
-            kontrollPanel.HelpIconLeave += new PnlNeuerrichtungKontrolleKabel.HelpIconLeaveHandler(this.HelpIconLeave);
+            kontrollPanel.HelpIconEnter += new PnlNeuerrichtungKontrolleKabel.HelpIconEnterHandler(this.OnHelpIconEnter);
+            kontrollPanel.HelpIconLeave += new PnlNeuerrichtungKontrolleKabel.HelpIconLeaveHandler(this.OnHelpIconLeave);
 
             setEinheiten();
         }
@@ -95,10 +95,10 @@ namespace ixviTia.Calculation
             // verlegungsPanel.getValues. A change from any other sender moves to Kontrolle.
             if (sender.GetType().Equals(eingabePanel.GetType()))
             {
-                OnPanelChange(TabType.Verlegung);
+                OnPanelChange(TabType.NeuerrichtungEingabeVerlegung);
                 verlegungsPanel.getValues(actualProject);
             }
-            else OnPanelChange(TabType.Kontrolle);
+            else OnPanelChange(TabType.NeuerrichtungKontrolle);
         }
 
         public void LinkClickFunction(Control sender)
@@ -220,9 +220,9 @@ namespace ixviTia.Calculation
         #region Calculation
 
         /// <summary>
-        /// Must run before the other calculation steps, because it stores the norm that they all
-        /// read. Factors reset to 1 as neutral multipliers, and results reset to 0, which the later
-        /// steps read as not found. Always returns true.
+        /// Stores the norm that every step reads, resets the factors to 1 as neutral multipliers
+        /// and the results to 0, which the later steps read as not found, then runs the steps in
+        /// the order of CalcKabel. Returns whether every step that ran succeeded.
         /// </summary>
         public bool CalculateCable(Norm aktNorm)
         {
@@ -250,7 +250,19 @@ namespace ixviTia.Calculation
             actualProject.v_bemessungsstromAmax_neu = 0;
             actualProject.ergParaQuerBestimmt = 0;
 
-            rv = true;
+            // GetQuerIr sets ergQuerBstrom, GetQuerSicherung ergIn and ergQuerSicherung, and
+            // GetMaxDauerstrom takes the larger section and reads ergIn. Each step runs only if the
+            // one before succeeded; the fire and short-circuit checks follow when the project asks
+            // for them.
+            rv = GetQuerIr();
+            if (rv)
+                rv = GetQuerSicherung();
+            if (rv)
+                rv = GetMaxDauerstrom();
+            if (rv && actualProject.eingabeCheckBrand)
+                rv = CalcBrandQuer();
+            if (rv && actualProject.eingabeCheckKurz)
+                rv = GetKurzQuer();
             return rv;
         }
 

@@ -189,6 +189,22 @@ namespace ixviTia.Common
 		}
 
 		/// <summary>
+		/// Check of the result: IB ≤ In ≤ Iz.
+		/// </summary>
+		public bool pruefungNennstrom
+		{
+			get { return this.eingabeBStrom <= this.ergIn && this.ergIn <= this.ergIz; }
+		}
+
+		/// <summary>
+		/// Check of the result: the disconnection condition of a final circuit, Zs · Ia ≤ U0.
+		/// </summary>
+		public bool pruefungAbschaltung
+		{
+			get { return this.v_VergleichsspannungEndstromkreis <= this.eingabeSpannungKurz; }
+		}
+
+		/// <summary>
 		/// Circuits already in the group: the cables already laid in parallel.
 		/// </summary>
 		public int v_anzStromkreise_vorhanden

@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using System.Drawing;
 using System.Globalization;
 using System.Windows.Forms;
 using ixviTia.Common;
@@ -13,6 +14,36 @@ namespace ixviTia.Calculation.Controls
     internal static class Felder
     {
         private static readonly FunctionAndHandlerCollection handler = new FunctionAndHandlerCollection();
+
+        /// <summary>Picture names of the laying methods 1 to 8 (A1, A2, B1, B2, C, D, E, F).</summary>
+        private static readonly string[] verlegungBilder = { "_1_A1", "_2_A2", "_3_B1", "_4_B2", "_5_C", "_6_D", "_7_E", "_8_F" };
+        /// <summary>Picture names of the arrangements 1 to 11.</summary>
+        private static readonly string[] anordnungBilder = { "_1_gebuendelt_Wand_direkt", "_2_gebuendelt_Kanal_inWand",
+            "_3_gebuendelt_Kanal___aufWand", "_4_einl_Boden_Beruehrung", "_5_einl_Boden_Abstand", "_6_einl_Decke_Beruehrung",
+            "_7_einl_Decke_Abstand", "_8_horiz_Wanne_Beruehrung", "_9_horiz_Wanne_Abstand", "_10_horiz_Rost_Abstand2xd",
+            "_11_einl_Wand_Beruehrung" };
+
+        /// <summary>
+        /// The picture of a laying method for two or three loaded cores; null without one.
+        /// </summary>
+        internal static Image VerlegungBild(long? verlegung, int adern)
+        {
+            return verlegung >= 1 && verlegung <= verlegungBilder.Length
+                ? Bild(verlegungBilder[verlegung.Value - 1] + "_" + adern + "adrig") : null;
+        }
+
+        /// <summary>
+        /// The picture of an arrangement; null without one.
+        /// </summary>
+        internal static Image AnordnungBild(long? anordnung)
+        {
+            return anordnung >= 1 && anordnung <= anordnungBilder.Length ? Bild(anordnungBilder[anordnung.Value - 1]) : null;
+        }
+
+        private static Image Bild(string name)
+        {
+            return (Image)Properties.Resources.ResourceManager.GetObject(name, Properties.Resources.Culture);
+        }
 
         /// <summary>
         /// A text box for a number, named for the Tag "Tab/Field" of the links that lead to it

@@ -13,8 +13,8 @@ namespace ixviTia.Calculation.Controls
         {
             foreach (AddValue stromkreis in listVals.stromkreis)
                 if (stromkreis.id == (long)Stromkreis.Endstromkreis)
-                    this.cboStromkreis.Items.Remove(stromkreis);
-            this.cboStromkreis.SelectedIndex = this.cboStromkreis.Items.Count > 0 ? 0 : -1;
+                    this.cboStromkreisart.Items.Remove(stromkreis);
+            this.cboStromkreisart.SelectedIndex = this.cboStromkreisart.Items.Count > 0 ? 0 : -1;
         }
     }
 }

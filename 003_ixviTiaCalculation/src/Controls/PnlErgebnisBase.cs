@@ -31,10 +31,10 @@ namespace ixviTia.Calculation.Controls
             this.liLaLeiter = this.link("Leitermaterial:", "Eingabe/Leiter", null);
             this.liLaIsolierung = this.link("Isolierung:", "Eingabe/Isolierung", null);
             this.liLaKennlinie = this.link("Schutzeinrichtung:", "Eingabe/Kennlinie", null);
-            this.lblLaengenEinheit = this.rows.Add("Leitungslänge:", this.liLaLeitungsLaenge = this.neuerLink("Eingabe/Laenge"), "m");
+            this.lblLaengenEinheit = this.rows.Add("Leitungslänge:", this.liLaLeitungsLaenge = this.neuerLink("Eingabe/Leitungslaenge"), "m");
             this.liLaVerlegung = this.link("Verlegeart:", "EingabeVerlegung/Verlegung", null);
             this.liLaAnordnung = this.link("Anordnung:", "EingabeVerlegung/Anordnung", null);
-            this.liLaUmgTemp = this.link("Umgebungstemperatur:", "EingabeVerlegung/UmgTemperatur", "°C");
+            this.liLaUmgTemp = this.link("Umgebungstemperatur:", "EingabeVerlegung/Temperatur", "°C");
         }
 
         public string laengenEinheit

@@ -303,7 +303,7 @@ namespace ixviTia.Calculation.Controls
             panel9.Name = "panel9";
             panel9.Size = new Size(732, 93);
             panel9.TabIndex = 79;
-            panel9.Tag = "NeuerrichtungVerlegung/Faktoren";
+            panel9.Tag = "NeuerrichtungEingabeVerlegung/Faktoren";
             panel9.MouseClick += panel21_MouseClick;
             lblF3.AutoSize = true;
             lblF3.Cursor = Cursors.Hand;
@@ -312,7 +312,7 @@ namespace ixviTia.Calculation.Controls
             lblF3.Name = "lblF3";
             lblF3.Size = new Size(19, 13);
             lblF3.TabIndex = 87;
-            lblF3.Tag = "NeuerrichtungVerlegung/Faktoren";
+            lblF3.Tag = "NeuerrichtungEingabeVerlegung/Faktoren";
             lblF3.Text = "---";
             lblF3.MouseClick += panel21_MouseClick;
             lblF2.AutoSize = true;
@@ -322,7 +322,7 @@ namespace ixviTia.Calculation.Controls
             lblF2.Name = "lblF2";
             lblF2.Size = new Size(19, 13);
             lblF2.TabIndex = 86;
-            lblF2.Tag = "NeuerrichtungVerlegung/Faktoren";
+            lblF2.Tag = "NeuerrichtungEingabeVerlegung/Faktoren";
             lblF2.Text = "---";
             lblF2.MouseClick += panel21_MouseClick;
             lblF8.AutoSize = true;
@@ -332,7 +332,7 @@ namespace ixviTia.Calculation.Controls
             lblF8.Name = "lblF8";
             lblF8.Size = new Size(19, 13);
             lblF8.TabIndex = 85;
-            lblF8.Tag = "NeuerrichtungVerlegung/Faktoren";
+            lblF8.Tag = "NeuerrichtungEingabeVerlegung/Faktoren";
             lblF8.Text = "---";
             lblF8.MouseClick += panel21_MouseClick;
             lblF7.AutoSize = true;
@@ -342,7 +342,7 @@ namespace ixviTia.Calculation.Controls
             lblF7.Name = "lblF7";
             lblF7.Size = new Size(19, 13);
             lblF7.TabIndex = 84;
-            lblF7.Tag = "NeuerrichtungVerlegung/Faktoren";
+            lblF7.Tag = "NeuerrichtungEingabeVerlegung/Faktoren";
             lblF7.Text = "---";
             lblF7.MouseClick += panel21_MouseClick;
             lblF6.AutoSize = true;
@@ -352,7 +352,7 @@ namespace ixviTia.Calculation.Controls
             lblF6.Name = "lblF6";
             lblF6.Size = new Size(19, 13);
             lblF6.TabIndex = 83;
-            lblF6.Tag = "NeuerrichtungVerlegung/Faktoren";
+            lblF6.Tag = "NeuerrichtungEingabeVerlegung/Faktoren";
             lblF6.Text = "---";
             lblF6.MouseClick += panel21_MouseClick;
             lblF5.AutoSize = true;
@@ -362,7 +362,7 @@ namespace ixviTia.Calculation.Controls
             lblF5.Name = "lblF5";
             lblF5.Size = new Size(19, 13);
             lblF5.TabIndex = 82;
-            lblF5.Tag = "NeuerrichtungVerlegung/Faktoren";
+            lblF5.Tag = "NeuerrichtungEingabeVerlegung/Faktoren";
             lblF5.Text = "---";
             lblF5.MouseClick += panel21_MouseClick;
             lblF4.AutoSize = true;
@@ -372,7 +372,7 @@ namespace ixviTia.Calculation.Controls
             lblF4.Name = "lblF4";
             lblF4.Size = new Size(19, 13);
             lblF4.TabIndex = 81;
-            lblF4.Tag = "NeuerrichtungVerlegung/Faktoren";
+            lblF4.Tag = "NeuerrichtungEingabeVerlegung/Faktoren";
             lblF4.Text = "---";
             lblF4.MouseClick += panel21_MouseClick;
             lblF1.AutoSize = true;
@@ -382,7 +382,7 @@ namespace ixviTia.Calculation.Controls
             lblF1.Name = "lblF1";
             lblF1.Size = new Size(19, 13);
             lblF1.TabIndex = 80;
-            lblF1.Tag = "NeuerrichtungVerlegung/Faktoren";
+            lblF1.Tag = "NeuerrichtungEingabeVerlegung/Faktoren";
             lblF1.Text = "---";
             lblF1.MouseClick += panel21_MouseClick;
             label115.AutoSize = true;
@@ -392,7 +392,7 @@ namespace ixviTia.Calculation.Controls
             label115.Name = "label115";
             label115.Size = new Size(157, 12);
             label115.TabIndex = 71;
-            label115.Tag = "NeuerrichtungVerlegung/Faktoren";
+            label115.Tag = "NeuerrichtungEingabeVerlegung/Faktoren";
             label115.Text = "Oberwellenschwingungen (f8)";
             label115.MouseClick += panel21_MouseClick;
             label116.AutoSize = true;
@@ -403,7 +403,7 @@ namespace ixviTia.Calculation.Controls
             label116.RightToLeft = RightToLeft.No;
             label116.Size = new Size(143, 12);
             label116.TabIndex = 70;
-            label116.Tag = "NeuerrichtungVerlegung/Faktoren";
+            label116.Tag = "NeuerrichtungEingabeVerlegung/Faktoren";
             label116.Text = "Gleichzeitigkeitsfaktor (f7)";
             label116.MouseClick += panel21_MouseClick;
             txtF4.BorderStyle = BorderStyle.None;
@@ -413,7 +413,7 @@ namespace ixviTia.Calculation.Controls
             txtF4.Name = "txtF4";
             txtF4.Size = new Size(40, 13);
             txtF4.TabIndex = 69;
-            txtF4.Tag = "NeuerrichtungVerlegung/Faktoren";
+            txtF4.Tag = "NeuerrichtungEingabeVerlegung/Faktoren";
             txtF4.Visible = false;
             txtF4.MouseClick += panel21_MouseClick;
             label119.AutoSize = true;
@@ -423,7 +423,7 @@ namespace ixviTia.Calculation.Controls
             label119.Name = "label119";
             label119.Size = new Size(159, 12);
             label119.TabIndex = 68;
-            label119.Tag = "NeuerrichtungVerlegung/Faktoren";
+            label119.Tag = "NeuerrichtungEingabeVerlegung/Faktoren";
             label119.Text = "Leitungsverlegung in Erde (f6)";
             label119.MouseClick += panel21_MouseClick;
             label129.AutoSize = true;
@@ -433,7 +433,7 @@ namespace ixviTia.Calculation.Controls
             label129.Name = "label129";
             label129.Size = new Size(182, 11);
             label129.TabIndex = 67;
-            label129.Tag = "NeuerrichtungVerlegung/Faktoren";
+            label129.Tag = "NeuerrichtungEingabeVerlegung/Faktoren";
             label129.Text = "Erdbodenerwärmewiderstände (f5)";
             label129.MouseClick += panel21_MouseClick;
             label133.AutoSize = true;
@@ -443,7 +443,7 @@ namespace ixviTia.Calculation.Controls
             label133.Name = "label133";
             label133.Size = new Size(143, 12);
             label133.TabIndex = 66;
-            label133.Tag = "NeuerrichtungVerlegung/Faktoren";
+            label133.Tag = "NeuerrichtungEingabeVerlegung/Faktoren";
             label133.Text = "Umgebungstemperatur (f4)";
             label133.MouseClick += panel21_MouseClick;
             txtF1.BorderStyle = BorderStyle.None;
@@ -453,7 +453,7 @@ namespace ixviTia.Calculation.Controls
             txtF1.Name = "txtF1";
             txtF1.Size = new Size(40, 13);
             txtF1.TabIndex = 63;
-            txtF1.Tag = "NeuerrichtungVerlegung/Faktoren";
+            txtF1.Tag = "NeuerrichtungEingabeVerlegung/Faktoren";
             txtF1.Visible = false;
             txtF1.MouseClick += panel21_MouseClick;
             label134.AutoSize = true;
@@ -463,7 +463,7 @@ namespace ixviTia.Calculation.Controls
             label134.Name = "label134";
             label134.Size = new Size(136, 12);
             label134.TabIndex = 62;
-            label134.Tag = "NeuerrichtungVerlegung/Faktoren";
+            label134.Tag = "NeuerrichtungEingabeVerlegung/Faktoren";
             label134.Text = "aufgerollte Leitungen (f3)";
             label134.MouseClick += panel21_MouseClick;
             label135.AutoSize = true;
@@ -473,7 +473,7 @@ namespace ixviTia.Calculation.Controls
             label135.Name = "label135";
             label135.Size = new Size(109, 12);
             label135.TabIndex = 61;
-            label135.Tag = "NeuerrichtungVerlegung/Faktoren";
+            label135.Tag = "NeuerrichtungEingabeVerlegung/Faktoren";
             label135.Text = "belastete Adern (f2)";
             label135.MouseClick += panel21_MouseClick;
             label136.AutoSize = true;
@@ -483,7 +483,7 @@ namespace ixviTia.Calculation.Controls
             label136.Name = "label136";
             label136.Size = new Size(71, 12);
             label136.TabIndex = 60;
-            label136.Tag = "NeuerrichtungVerlegung/Faktoren";
+            label136.Tag = "NeuerrichtungEingabeVerlegung/Faktoren";
             label136.Text = "Häufung (f1)";
             label136.MouseClick += panel21_MouseClick;
             label138.AutoSize = true;

@@ -2,7 +2,6 @@ using System.Drawing;
 using System.Windows.Forms;
 using ixviTia.Common;
 using ixviTia.Common.Gui;
-using ixviTia.Calculation.Properties;
 
 namespace ixviTia.Calculation.Controls
 {
@@ -16,16 +15,8 @@ namespace ixviTia.Calculation.Controls
         public delegate void ChangeHandler(object sender);
         public event ChangeHandler Change;
 
-        /// <summary>Picture names of the laying methods 1 to 8 (A1, A2, B1, B2, C, D, E, F).</summary>
-        private static readonly string[] verlegungBilder = { "_1_A1", "_2_A2", "_3_B1", "_4_B2", "_5_C", "_6_D", "_7_E", "_8_F" };
-        /// <summary>Picture names of the arrangements 1 to 11.</summary>
-        private static readonly string[] anordnungBilder = { "_1_gebuendelt_Wand_direkt", "_2_gebuendelt_Kanal_inWand",
-            "_3_gebuendelt_Kanal___aufWand", "_4_einl_Boden_Beruehrung", "_5_einl_Boden_Abstand", "_6_einl_Decke_Beruehrung",
-            "_7_einl_Decke_Abstand", "_8_horiz_Wanne_Beruehrung", "_9_horiz_Wanne_Abstand", "_10_horiz_Rost_Abstand2xd",
-            "_11_einl_Wand_Beruehrung" };
-
         protected ComboBox cboVerlegung, cboVerlegeart, cboVerlegeAnordnung, cboAnordnung;
-        protected TextBox txtAnzStromkreise, txtAnzWannen, txtUmgTemperatur;
+        protected TextBox txtAnzStromkreise, txtWannen, txtTemperatur;
         protected PictureBox picVerlegung, picAnordnung;
         private int anzAdern = 2;
 
@@ -47,8 +38,8 @@ namespace ixviTia.Calculation.Controls
             this.txtAnzStromkreise = Felder.Zahl("txtAnzStromkreise", true);
             if (stromkreise)
                 this.rows.Add("Anzahl der Stromkreise:", this.txtAnzStromkreise, null);
-            this.rows.Add("Anzahl der Wannen/Roste:", this.txtAnzWannen = Felder.Zahl("txtAnzWannen", true), null);
-            this.rows.Add("Umgebungstemperatur:", this.txtUmgTemperatur = Felder.Zahl("txtUmgTemperatur", true), "°C");
+            this.rows.Add("Anzahl der Wannen/Roste:", this.txtWannen = Felder.Zahl("txtWannen", true), null);
+            this.rows.Add("Umgebungstemperatur:", this.txtTemperatur = Felder.Zahl("txtTemperatur", true), "°C");
             this.picVerlegung = this.bild(this.rows.Top + 8);
             this.picAnordnung = this.bild(this.rows.Top + 8);
             this.picAnordnung.Left = 200;
@@ -74,12 +65,8 @@ namespace ixviTia.Calculation.Controls
 
         private void zeigeBilder()
         {
-            long verlegung = ComboValues.SelectedId(this.cboVerlegung) ?? 0;
-            long anordnung = ComboValues.SelectedId(this.cboAnordnung) ?? 0;
-            this.picVerlegung.Image = verlegung >= 1 && verlegung <= verlegungBilder.Length
-                ? (Image)Resources.ResourceManager.GetObject(verlegungBilder[verlegung - 1] + "_" + this.anzAdern + "adrig", Resources.Culture) : null;
-            this.picAnordnung.Image = anordnung >= 1 && anordnung <= anordnungBilder.Length
-                ? (Image)Resources.ResourceManager.GetObject(anordnungBilder[anordnung - 1], Resources.Culture) : null;
+            this.picVerlegung.Image = Felder.VerlegungBild(ComboValues.SelectedId(this.cboVerlegung), this.anzAdern);
+            this.picAnordnung.Image = Felder.AnordnungBild(ComboValues.SelectedId(this.cboAnordnung));
         }
 
         public virtual void setValues(Projekt p)
@@ -90,8 +77,8 @@ namespace ixviTia.Calculation.Controls
             ComboValues.Select(this.cboVerlegeAnordnung, p.eingabeVerlegeAnordnung);
             ComboValues.Select(this.cboAnordnung, p.eingabeAnordnung);
             this.txtAnzStromkreise.Text = p.eingabeAnzStromkreise.ToString();
-            this.txtAnzWannen.Text = p.eingabeAnzWannen.ToString();
-            this.txtUmgTemperatur.Text = p.eingabeUmgTemperatur.ToString();
+            this.txtWannen.Text = p.eingabeAnzWannen.ToString();
+            this.txtTemperatur.Text = p.eingabeUmgTemperatur.ToString();
             this.zeigeBilder();
         }
 
@@ -102,8 +89,21 @@ namespace ixviTia.Calculation.Controls
             p.eingabeVerlegeAnordnung = ComboValues.SelectedId(this.cboVerlegeAnordnung);
             p.eingabeAnordnung = ComboValues.SelectedId(this.cboAnordnung);
             p.eingabeAnzStromkreise = (int)Felder.Wert(this.txtAnzStromkreise);
-            p.eingabeAnzWannen = (int)Felder.Wert(this.txtAnzWannen);
-            p.eingabeUmgTemperatur = (int)Felder.Wert(this.txtUmgTemperatur);
+            p.eingabeAnzWannen = (int)Felder.Wert(this.txtWannen);
+            p.eingabeUmgTemperatur = (int)Felder.Wert(this.txtTemperatur);
+        }
+
+        /// <summary>
+        /// The message for a missing input, "" when all are there.
+        /// </summary>
+        public string validateValues()
+        {
+            if (this.txtTemperatur.Text.Trim().Length == 0)
+                return "Bitte geben Sie die Umgebungstemperatur ein.";
+            long? anordnung = ComboValues.SelectedId(this.cboVerlegeAnordnung);
+            if ((anordnung == 4 || anordnung == 5) && Felder.Wert(this.txtWannen) < 1)
+                return "Bitte geben Sie die Anzahl der Kabelwannen bzw. Kabelroste ein.";
+            return string.Empty;
         }
     }
 }

@@ -1,5 +1,3 @@
-using ixviTia.Common.Gui;
-
 namespace ixviTia.Calculation.Controls
 {
     /// <summary>
@@ -10,19 +8,6 @@ namespace ixviTia.Calculation.Controls
         public PnlVerlegungParallelkabel(ListValues listVals)
             : base(listVals, false)
         {
-        }
-
-        /// <summary>
-        /// The message for a missing input, "" when all are there.
-        /// </summary>
-        public string validateValues()
-        {
-            if (this.txtUmgTemperatur.Text.Trim().Length == 0)
-                return "Bitte geben Sie die Umgebungstemperatur ein.";
-            long? anordnung = ComboValues.SelectedId(this.cboVerlegeAnordnung);
-            if ((anordnung == 4 || anordnung == 5) && Felder.Wert(this.txtAnzWannen) < 1)
-                return "Bitte geben Sie die Anzahl der Kabelwannen bzw. Kabelroste ein.";
-            return string.Empty;
         }
     }
 }

@@ -330,6 +330,16 @@ namespace ixviTia.Calculation.Properties {
         /// <summary>
         ///   Looks up a localized resource of type System.Drawing.Bitmap.
         /// </summary>
+        internal static System.Drawing.Bitmap FeedbackSmile_16x {
+            get {
+                object obj = ResourceManager.GetObject("FeedbackSmile_16x", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized resource of type System.Drawing.Bitmap.
+        /// </summary>
         internal static System.Drawing.Bitmap pencil_16 {
             get {
                 object obj = ResourceManager.GetObject("pencil_16", resourceCulture);

@@ -25,7 +25,7 @@ namespace ixviTia.Tests.Calculation
         private void Enter(int spannung, string bStrom, int kennlinie, string laenge, int verlegung, int anordnung, string stromkreise, string temperatur)
         {
             this.w.Set(this.w.Eingabe, "cboSpannung", spannung);
-            this.w.Set(this.w.Eingabe, "txtLaenge", laenge);
+            this.w.Set(this.w.Eingabe, "txtLeitungslaenge", laenge);
             this.w.Set(this.w.Eingabe, "txtBetriebsstrom", bStrom);
             this.w.Set(this.w.Eingabe, "cboLeiter", 2);
             this.w.Set(this.w.Eingabe, "cboIsolierung", 1);
@@ -34,7 +34,7 @@ namespace ixviTia.Tests.Calculation
             this.w.Set(this.w.Verlegung, "cboVerlegung", verlegung);
             this.w.Set(this.w.Verlegung, "cboAnordnung", anordnung);
             this.w.Set(this.w.Verlegung, "txtAnzStromkreise", stromkreise);
-            this.w.Set(this.w.Verlegung, "txtUmgTemperatur", temperatur);
+            this.w.Set(this.w.Verlegung, "txtTemperatur", temperatur);
         }
 
         private void Berechnen()

@@ -29,7 +29,7 @@ namespace ixviTia.Tests.Calculation
             this.w.Click(this.w.Eingabe, "Weiter");
             this.w.Set(this.w.Verlegung, "cboVerlegung", 6);
             this.w.Set(this.w.Verlegung, "cboAnordnung", 1);
-            this.w.Set(this.w.Verlegung, "txtUmgTemperatur", "20");
+            this.w.Set(this.w.Verlegung, "txtTemperatur", "20");
             this.w.Click(this.w.Verlegung, "Berechnen");
         }
 

@@ -32,7 +32,7 @@ namespace ixviTia.Tests.Calculation
             this.w.Set(this.w.Eingabe, "cboKennlinie", 5);
             this.w.Click(this.w.Eingabe, "Weiter");
             this.w.Set(this.w.Verlegung, "cboVerlegung", 6);
-            this.w.Set(this.w.Verlegung, "txtUmgTemperatur", "20");
+            this.w.Set(this.w.Verlegung, "txtTemperatur", "20");
             this.w.Click(this.w.Verlegung, "Berechnen");
             Projekt p = this.w.Projekt;
             Assert.Same(this.w.Ergebnis.Parent, this.w.SelectedTab);
@@ -43,10 +43,10 @@ namespace ixviTia.Tests.Calculation
 
             // main supply, 100 m at 5 %, Zv 0.4 Ω, U0 230 V (m 5): Zs · 5 · 100 is 252 V for
             // 35 mm², 239 V for 50 mm² and 227 V for 70 mm².
-            this.w.Set(this.w.Eingabe, "txtLaenge", "100");
+            this.w.Set(this.w.Eingabe, "txtLeitungslaenge", "100");
             this.w.Set(this.w.Eingabe, "txtSpannungsabfall", "5");
             this.w.Set(this.w.Eingabe, "chkKurz", true);
-            this.w.Set(this.w.Eingabe, "cboStromkreis", 3);
+            this.w.Set(this.w.Eingabe, "cboStromkreisart", 3);
             this.w.Set(this.w.Eingabe, "txtSpannungKurz", "230");
             this.w.Set(this.w.Eingabe, "txtVorwiderstand", "0,4");
             this.w.Click(this.w.Eingabe, "Weiter");
