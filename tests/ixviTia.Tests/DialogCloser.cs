@@ -8,8 +8,12 @@ namespace ixviTia.Tests
 {
     /// <summary>
     /// A modal MessageBox or dialog blocks a test run under Xvfb. While one of these lives, a
-    /// timer on the test's thread (it ticks inside the modal loop) closes every modal form and
-    /// keeps its caption and text.
+    /// timer on the test's thread (it ticks inside the modal loop) closes every modal form, with
+    /// its cancel button where it has one, as a user would (Mono refuses Close on a dialog whose
+    /// required fields are empty), and keeps its caption and text. It also handles the exceptions
+    /// of the forms' events: without a ThreadException handler Mono ends every form of the
+    /// application on an exception in a form's Load (the registration dialog's Load stops at the
+    /// terms browser, which has no engine under Mono).
     /// </summary>
     public sealed class DialogCloser : IDisposable
     {
@@ -19,6 +23,7 @@ namespace ixviTia.Tests
 
         public DialogCloser()
         {
+            Application.ThreadException += this.OnThreadException;
             this.timer.Tick += delegate
             {
                 foreach (Form form in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList())
@@ -27,15 +32,23 @@ namespace ixviTia.Tests
                     // Mono's MessageBox form keeps its text in a private field.
                     FieldInfo field = form.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic);
                     this.Texts.Add(field != null ? (string)field.GetValue(form) : form.Text);
-                    form.Close();
+                    if (form.CancelButton != null)
+                        form.CancelButton.PerformClick();
+                    else
+                        form.Close();
                 }
             };
             this.timer.Start();
         }
 
+        private void OnThreadException(object sender, System.Threading.ThreadExceptionEventArgs e)
+        {
+        }
+
         public void Dispose()
         {
             this.timer.Dispose();
+            Application.ThreadException -= this.OnThreadException;
         }
     }
 }

@@ -19,10 +19,10 @@ namespace ixviTia.Tests.Licensing
         public void IsLicensedWithoutLicenceDoesNotAnswerTrue()
         {
             using (Registrar registrar = this.keyset.Registrar())
-            using (DialogCanceller canceller = new DialogCanceller())
+            using (DialogCloser closer = new DialogCloser())
             {
                 Assert.False(registrar.IsLicensed());
-                Assert.Contains("Registrierung erforderlich", canceller.Captions);
+                Assert.Contains("Registrierung erforderlich", closer.Captions);
             }
         }
 
