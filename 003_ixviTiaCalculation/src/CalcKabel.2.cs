@@ -213,8 +213,6 @@ namespace ixviTia.Calculation
             // because each one reads the ergQuer and ergIn results left by the earlier ones.
             normValues = aktNorm;
             bool rc = false;
-            bool checkMinQuer = true;
-            bool checkKurz = true;
 
             // Factors are reset to the neutral value 1 and results to 0, so a repeated run never
             // reuses figures or messages from an earlier calculation of the same project.
@@ -255,10 +253,10 @@ namespace ixviTia.Calculation
                 rc = GetMaxDauerstrom();
 
             if (rc && actualProject.eingabeCheckBrand)
-                checkMinQuer = CalcBrandQuer();
+                rc = CalcBrandQuer();
 
             if (rc && actualProject.eingabeCheckKurz)
-                checkKurz = GetKurzQuer();
+                rc = GetKurzQuer();
 
             return rc;
         }
@@ -700,7 +698,7 @@ namespace ixviTia.Calculation
                         if (this.actualProject.ergQuerKurz != 0)
                         {
                             this.actualProject.ergQuerNorm = this.actualProject.ergQuerKurz;
-                            setImpedanz();
+                            rc = setImpedanz();
                         }
                         else
                         {

@@ -262,8 +262,6 @@ namespace ixviTia.Calculation
             normValues = aktNorm;
 
             bool retVal = false;
-            bool kurzschlussresult = true;
-            bool brandresult = true;
 
             // Returncode auf Richtig setzen
             rc = true;
@@ -302,13 +300,13 @@ namespace ixviTia.Calculation
                 retVal = GetMaxDauerstrom();
 
             // The fire and short-circuit checks run only after sizing succeeded and when their
-            // checkbox is set. They can only raise ergQuerNorm or zero it, and the return value is
-            // retVal from the sizing steps.
+            // checkbox is set. They can only raise ergQuerNorm or zero it; a failed check fails
+            // the calculation, and the short-circuit check runs only after a passed fire check.
             if (retVal && actualProject.eingabeCheckBrand)
-                brandresult = CalcBrandQuer();
+                retVal = CalcBrandQuer();
 
             if (retVal && actualProject.eingabeCheckKurz)
-                kurzschlussresult = GetKurzQuer();
+                retVal = GetKurzQuer();
 
             return retVal;
         }
@@ -738,7 +736,7 @@ namespace ixviTia.Calculation
                         if (actualProject.ergQuerKurz != 0)
                         {
                             actualProject.ergQuerNorm = actualProject.ergQuerKurz;
-                            setImpedanz();
+                            rc = setImpedanz();
                         }
                         else
                         {

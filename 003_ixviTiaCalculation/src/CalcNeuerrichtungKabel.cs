@@ -730,7 +730,7 @@ namespace ixviTia.Calculation
                             if (actualProject.ergQuerKurz != 0)
                             {
                                 actualProject.ergQuerNorm = actualProject.ergQuerKurz;
-                                setImpedanz();
+                                this.rc = setImpedanz();
                             }
                             else
                             {

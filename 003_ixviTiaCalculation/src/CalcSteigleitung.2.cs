@@ -203,7 +203,6 @@ namespace ixviTia.Calculation
 			// figures from the last run.
 			normValues = aktNorm;
 			bool bCal = false;
-			bool bCalcKurzVal = true;
 			rc = true;
 			actualProject.v_faktorTemp = 1;
 			actualProject.v_faktorHaeufung = 1;
@@ -243,7 +242,7 @@ namespace ixviTia.Calculation
 				// The short-circuit check runs only when it is enabled, after the cross-section
 				// has been fixed by the overload and switching-current rules.
 				if(actualProject.eingabeCheckKurz)//wenn Kurzschlussprüfung aktivert ist
-					bCalcKurzVal = GetKurzQuer();//d) Ziel: entw. Querschnitt nach Impedanzanalyse
+					bCal = GetKurzQuer();//d) Ziel: entw. Querschnitt nach Impedanzanalyse
 			}
 
 			return bCal;
@@ -567,7 +566,7 @@ namespace ixviTia.Calculation
 							// The larger size also becomes the result cross-section, and the
 							// impedance is read again for it.
 							actualProject.ergQuerNorm = actualProject.ergQuerKurz;
-							setImpedanz();
+							rc = setImpedanz();
 						}
 						else
 						{

@@ -201,7 +201,6 @@ namespace ixviTia.Calculation
         {
             normValues = aktNorm;
             bool success=false;
-            bool retVal = true;
 
             rc = true;
 
@@ -238,7 +237,7 @@ namespace ixviTia.Calculation
             // The short-circuit check runs only when it was requested in the input. It works on
             // the cross-section that the current rules produced.
             if (success && actualProject.eingabeCheckKurz)
-                retVal = this.GetKurzQuer();
+                success = this.GetKurzQuer();
             
             return success;
         }
@@ -571,7 +570,7 @@ namespace ixviTia.Calculation
                         if (actualProject.ergQuerKurz != 0)
                         {
                             actualProject.ergQuerNorm = actualProject.ergQuerKurz;
-                            this.setImpedanz();
+                            rc = this.setImpedanz();
                         }
                         else
                         {

@@ -41,6 +41,19 @@ namespace ixviTia.Tests.Calculation
             this.p.eingabeKennlinie = kennlinie;
         }
 
+        /// <summary>
+        /// 400 V, 20 A, LS B, 150 m at 10 %, U0 230 V, with the short-circuit check.
+        /// </summary>
+        private void ShortCircuitCheck(double vorwiderstand)
+        {
+            this.Input(3, 20, 1);
+            this.p.eingabeLaenge = 150;
+            this.p.eingabeSpannungsabfall = 10;
+            this.p.eingabeVorwiderstand = vorwiderstand;
+            this.p.eingabeSpannungKurz = 230;
+            this.p.eingabeCheckKurz = true;
+        }
+
         [Fact]
         public void FuseRule_I2NotAbove145Iz_EnlargesTheCrossSection()
         {
@@ -85,17 +98,42 @@ namespace ixviTia.Tests.Calculation
         {
             // 400 V, 20 A, LS B (m = 5), 150 m, Zv 0.3 Ω: 2.5 mm² gives Zs = 0.3 + 0.3 · 7.41 =
             // 2.52 Ω and 2.52 · 5 · 20 = 252 V > 230 V; 4 mm²: 1.68 Ω, 168 V.
-            this.Input(3, 20, 1);
-            this.p.eingabeLaenge = 150;
-            this.p.eingabeSpannungsabfall = 10;
-            this.p.eingabeVorwiderstand = 0.3;
-            this.p.eingabeSpannungKurz = 230;
-            this.p.eingabeCheckKurz = true;
+            this.ShortCircuitCheck(0.3);
             Assert.True(this.calc.CalculateCable(this.norm));
             Assert.Equal(5, this.p.v_FaktorKurz);
             Assert.Equal(4, this.p.ergQuerKurz);
             Assert.Equal(4, this.p.ergQuerNorm);
             Assert.Equal(0.3 + 0.3 * 4.61, this.p.ergZs, 6);
+        }
+
+        [Fact]
+        public void ShortCircuitCheckBeyondTheTables_FailsTheCalculation()
+        {
+            // Zv 3 Ω alone gives 3 · 5 · 20 = 300 V > 230 V: no cross-section is enough.
+            this.ShortCircuitCheck(3);
+            using (var closer = new DialogCloser())
+            {
+                Assert.False(this.calc.CalculateCable(this.norm));
+                Assert.Single(closer.Texts);
+            }
+            Assert.Equal(0, this.p.ergQuerNorm);
+        }
+
+        [Fact]
+        public void DistributionCircuit_WithoutTheImpedanceOfTheNextCrossSection_FailsTheCheck()
+        {
+            // 2.5 mm², Zv 4 Ω: 6.22 Ω · 5 · 20 A = 622 V > 400 V steps to 4 mm², which this
+            // resistance table lacks.
+            this.ShortCircuitCheck(4);
+            this.p.eingabeStromkreis = 2;
+            this.norm.kupferWiderstaende.RemoveAll(w => w.querschnitt == 4);
+            using (var closer = new DialogCloser())
+            {
+                Assert.False(this.calc.CalculateCable(this.norm));
+                Assert.Single(closer.Texts);
+            }
+            Assert.Contains("Die Impedanz zur Kurzschlussprüfung konnte nicht bestimmt werden.", this.p.message);
+            Assert.Equal(0, this.p.ergQuerNorm);
         }
 
         [Fact]

@@ -1,8 +1,10 @@
 using System;
 using System.Drawing;
+using System.IO;
 using System.Linq;
 using System.Resources;
 using System.Windows.Forms;
+using ixviTia.Calculation;
 using ixviTia.Common;
 using Xunit;
 
@@ -93,6 +95,44 @@ namespace ixviTia.Tests.Calculation
             Assert.Equal("0,96", this.w.Text(this.w.Ergebnis, "lblF4"));
             Assert.Equal("10", this.w.Text(this.w.Ergebnis, "lblNormQuer"));
             Assert.Equal("57,6", this.w.Text(this.w.Ergebnis, "lblEingabeIz"));
+        }
+
+        [Fact]
+        public void DistributionCircuit_WithoutTheImpedanceOfTheNextCrossSection_FailsTheCalculation()
+        {
+            // 400 V, 20 A, LS B, laying C: 2.5 mm²; Zv 4 Ω: 6.22 Ω · 5 · 20 A = 622 V > 400 V
+            // steps to 4 mm², which this resistance table lacks.
+            string dir = AppDomain.CurrentDomain.BaseDirectory;
+            DefaultValues defaults = DefaultValues.LoadFromFile(Path.Combine(dir, "DefaultValues.xml"));
+            Norm norm = NormCollection.LoadFromFile(Path.Combine(dir, "Normen.xml")).Latest;
+            norm.kupferWiderstaende.RemoveAll(r => r.querschnitt == 4);
+            Projekt p = new Projekt
+            {
+                eingabeSpannung = defaults.spannung.First(s => s.id == 3),
+                eingabeLeiter = defaults.leiter.First(l => l.id == 2),
+                eingabeBStrom = 20,
+                eingabeIsolierung = 1,
+                eingabeKennlinie = 1,
+                eingabeVerlegung = 5,
+                eingabeVerlegeart = 1,
+                eingabeVerlegeAnordnung = 1,
+                eingabeAnordnung = 1,
+                eingabeStromkreis = 2,
+                eingabeLaenge = 150,
+                eingabeSpannungsabfall = 10,
+                eingabeVorwiderstand = 4,
+                eingabeSpannungKurz = 230,
+                eingabeCheckKurz = true
+            };
+            CalcNeuerrichtungKabel calc = new CalcNeuerrichtungKabel();
+            calc.Init(p, defaults);
+            using (var closer = new DialogCloser())
+            {
+                Assert.False(calc.CalculateCable(norm));
+                Assert.Single(closer.Texts);
+            }
+            Assert.Contains("Die Impedanz zur Kurzschlussprüfung konnte nicht bestimmt werden.", p.message);
+            Assert.Equal(0, p.ergQuerNorm);
         }
 
         [Fact]

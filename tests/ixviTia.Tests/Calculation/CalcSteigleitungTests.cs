@@ -69,17 +69,19 @@ namespace ixviTia.Tests.Calculation
             }
         }
 
-        [Fact]
-        public void TemperatureFactor_IsTakenByInsulation()
+        private static readonly string Dir = AppDomain.CurrentDomain.BaseDirectory;
+        private readonly DefaultValues defaults = DefaultValues.LoadFromFile(Path.Combine(Dir, "DefaultValues.xml"));
+        private readonly Norm norm = NormCollection.LoadFromFile(Path.Combine(Dir, "Normen.xml")).Latest;
+
+        /// <summary>
+        /// 30 A, copper, PVC, gG NH, laying C at 40 °C.
+        /// </summary>
+        private Projekt Riser(CalcSteigleitung calc)
         {
-            // PVC at 40 °C is 0.87 (rubber would be 0.82) whatever the laying type: 30 A on
-            // laying C needs 6 mm² (Iz 35.7 A, In 32 A, 1.6 · 32 <= 1.45 · 35.7).
-            string dir = AppDomain.CurrentDomain.BaseDirectory;
-            DefaultValues defaults = DefaultValues.LoadFromFile(Path.Combine(dir, "DefaultValues.xml"));
             Projekt p = new Projekt
             {
-                eingabeSpannung = defaults.spannung.First(s => s.id == 3),
-                eingabeLeiter = defaults.leiter.First(l => l.id == 2),
+                eingabeSpannung = this.defaults.spannung.First(s => s.id == 3),
+                eingabeLeiter = this.defaults.leiter.First(l => l.id == 2),
                 eingabeBStrom = 30,
                 eingabeIsolierung = 1,
                 eingabeKennlinie = 5,
@@ -89,12 +91,44 @@ namespace ixviTia.Tests.Calculation
                 eingabeAnordnung = 1,
                 eingabeUmgTemperatur = 40
             };
+            calc.Init(p, this.defaults);
+            return p;
+        }
+
+        [Fact]
+        public void TemperatureFactor_IsTakenByInsulation()
+        {
+            // PVC at 40 °C is 0.87 (rubber would be 0.82) whatever the laying type: 30 A on
+            // laying C needs 6 mm² (Iz 35.7 A, In 32 A, 1.6 · 32 <= 1.45 · 35.7).
             CalcSteigleitung calc = new CalcSteigleitung();
-            calc.Init(p, defaults);
-            Assert.True(calc.CalculateCable(NormCollection.LoadFromFile(Path.Combine(dir, "Normen.xml")).Latest));
+            Projekt p = this.Riser(calc);
+            Assert.True(calc.CalculateCable(this.norm));
             Assert.Equal(0.87, p.v_faktorTemp);
             Assert.Equal(6, p.ergQuerNorm);
             Assert.Equal(32, p.ergIn);
+        }
+
+        [Fact]
+        public void DistributionCircuit_WithoutTheImpedanceOfTheNextCrossSection_FailsTheCalculation()
+        {
+            // 6 mm², In 32 A, Zv 2 Ω: 2.62 Ω · 5 · 32 A > 230 V steps to 10 mm², which this
+            // resistance table lacks.
+            CalcSteigleitung calc = new CalcSteigleitung();
+            Projekt p = this.Riser(calc);
+            p.eingabeLaenge = 100;
+            p.eingabeSpannungsabfall = 5;
+            p.eingabeVorwiderstand = 2;
+            p.eingabeSpannungKurz = 230;
+            p.eingabeStromkreis = 2;
+            p.eingabeCheckKurz = true;
+            this.norm.kupferWiderstaende.RemoveAll(w => w.querschnitt == 10);
+            using (var closer = new DialogCloser())
+            {
+                Assert.False(calc.CalculateCable(this.norm));
+                Assert.Single(closer.Texts);
+            }
+            Assert.Contains("Die Impedanz zur Kurzschlussprüfung konnte nicht bestimmt werden.", p.message);
+            Assert.Equal(0, p.ergQuerNorm);
         }
     }
 }
