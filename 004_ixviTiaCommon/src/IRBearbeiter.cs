@@ -18,10 +18,11 @@ namespace ixviTia.Common
         public string name;
 
         /// <summary>
-        /// Static, so it is shared by every instance; while one comparison runs, every Equals call
-        /// on any instance returns true.
+        /// One per thread, shared by every instance; while a comparison runs on a thread, every
+        /// Equals call on that thread returns true.
         /// </summary>
-        static bool inEquals = false;
+        [ThreadStatic]
+        static bool inEquals;
 
         /// <summary>
         /// A new editor starts with id -1 and an empty name.
@@ -68,8 +69,8 @@ namespace ixviTia.Common
             if (inEquals) return true;
 			if (p == null) return false;
 
-            // Raised before serializing and cleared afterwards, so Equals calls made during
-            // serialization return true.
+            // Raised before serializing and cleared afterwards, also when serializing fails, so
+            // Equals calls made during serialization return true.
             inEquals = true;
             XmlSerializer s = new XmlSerializer(typeof(Bearbeiter));
 			
@@ -78,10 +79,15 @@ namespace ixviTia.Common
             StringWriter s2 = new StringWriter();
             // Both objects are written to XML text; e.g. two separate instances built as (1, "A")
             // produce identical text and are equal.
-            s.Serialize(s1, this);
-            s.Serialize(s2, p);
-
-            inEquals = false;
+            try
+            {
+                s.Serialize(s1, this);
+                s.Serialize(s2, p);
+            }
+            finally
+            {
+                inEquals = false;
+            }
             return 
                 s1.ToString().Equals(s2.ToString());
 		}
