@@ -104,7 +104,7 @@ namespace DraroTix.InstallKey.ClientSide
             this.rbTest = new System.Windows.Forms.RadioButton();
             this.btnAccept = new System.Windows.Forms.Button();
             this.pnlConnErr = new System.Windows.Forms.Panel();
-            this.pictureBox1 = new System.Windows.Forms.PictureBox();
+            this.picConnErrInfo = new System.Windows.Forms.PictureBox();
             this.lblConnErr = new System.Windows.Forms.Label();
             this.grpKey.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.error)).BeginInit();
@@ -116,7 +116,7 @@ namespace DraroTix.InstallKey.ClientSide
             this.panel3.SuspendLayout();
             this.panel4.SuspendLayout();
             this.pnlConnErr.SuspendLayout();
-            ((System.ComponentModel.ISupportInitialize)(this.pictureBox1)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.picConnErrInfo)).BeginInit();
             this.SuspendLayout();
             // 
             // key1
@@ -133,7 +133,7 @@ namespace DraroTix.InstallKey.ClientSide
             this.key1.TabStop = false;
             this.key1.TextAlign = System.Windows.Forms.HorizontalAlignment.Center;
             this.key1.TextChanged += new System.EventHandler(this.key_Validate);
-            this.key1.ReadOnlyChanged += new System.EventHandler(this.key1_ReadOnlyChanged);
+            this.key1.ReadOnlyChanged += new System.EventHandler(this.key_ReadOnlyChanged);
             this.key1.PreviewKeyDown += new System.Windows.Forms.PreviewKeyDownEventHandler(this.key1_PreviewKeyDown);
             this.key1.Validating += new System.ComponentModel.CancelEventHandler(this.keyValidating);
             // 
@@ -151,7 +151,7 @@ namespace DraroTix.InstallKey.ClientSide
             this.key2.TabStop = false;
             this.key2.TextAlign = System.Windows.Forms.HorizontalAlignment.Center;
             this.key2.TextChanged += new System.EventHandler(this.key_Validate);
-            this.key2.ReadOnlyChanged += new System.EventHandler(this.key1_ReadOnlyChanged);
+            this.key2.ReadOnlyChanged += new System.EventHandler(this.key_ReadOnlyChanged);
             this.key2.Validating += new System.ComponentModel.CancelEventHandler(this.keyValidating);
             // 
             // key3
@@ -168,7 +168,7 @@ namespace DraroTix.InstallKey.ClientSide
             this.key3.TabStop = false;
             this.key3.TextAlign = System.Windows.Forms.HorizontalAlignment.Center;
             this.key3.TextChanged += new System.EventHandler(this.key_Validate);
-            this.key3.ReadOnlyChanged += new System.EventHandler(this.key1_ReadOnlyChanged);
+            this.key3.ReadOnlyChanged += new System.EventHandler(this.key_ReadOnlyChanged);
             this.key3.Validating += new System.ComponentModel.CancelEventHandler(this.keyValidating);
             // 
             // key4
@@ -185,7 +185,7 @@ namespace DraroTix.InstallKey.ClientSide
             this.key4.TabStop = false;
             this.key4.TextAlign = System.Windows.Forms.HorizontalAlignment.Center;
             this.key4.TextChanged += new System.EventHandler(this.key_Validate);
-            this.key4.ReadOnlyChanged += new System.EventHandler(this.key1_ReadOnlyChanged);
+            this.key4.ReadOnlyChanged += new System.EventHandler(this.key_ReadOnlyChanged);
             this.key4.Validating += new System.ComponentModel.CancelEventHandler(this.keyValidating);
             // 
             // key5
@@ -202,7 +202,7 @@ namespace DraroTix.InstallKey.ClientSide
             this.key5.TabStop = false;
             this.key5.TextAlign = System.Windows.Forms.HorizontalAlignment.Center;
             this.key5.TextChanged += new System.EventHandler(this.key_Validate);
-            this.key5.ReadOnlyChanged += new System.EventHandler(this.key1_ReadOnlyChanged);
+            this.key5.ReadOnlyChanged += new System.EventHandler(this.key_ReadOnlyChanged);
             this.key5.Validating += new System.ComponentModel.CancelEventHandler(this.keyValidating);
             // 
             // key6
@@ -219,7 +219,7 @@ namespace DraroTix.InstallKey.ClientSide
             this.key6.TabStop = false;
             this.key6.TextAlign = System.Windows.Forms.HorizontalAlignment.Center;
             this.key6.TextChanged += new System.EventHandler(this.key_Validate);
-            this.key6.ReadOnlyChanged += new System.EventHandler(this.key1_ReadOnlyChanged);
+            this.key6.ReadOnlyChanged += new System.EventHandler(this.key_ReadOnlyChanged);
             this.key6.Validating += new System.ComponentModel.CancelEventHandler(this.keyValidating);
             // 
             // chkKeyManuell
@@ -233,7 +233,7 @@ namespace DraroTix.InstallKey.ClientSide
             this.chkKeyManuell.TabIndex = 12;
             this.chkKeyManuell.Text = "manuell eingeben";
             this.chkKeyManuell.UseVisualStyleBackColor = true;
-            this.chkKeyManuell.CheckedChanged += new System.EventHandler(this.checkBox1_CheckedChanged);
+            this.chkKeyManuell.CheckedChanged += new System.EventHandler(this.chkKeyManuell_CheckedChanged);
             // 
             // grpKey
             // 
@@ -931,7 +931,7 @@ namespace DraroTix.InstallKey.ClientSide
             // 
             // pnlConnErr
             // 
-            this.pnlConnErr.Controls.Add(this.pictureBox1);
+            this.pnlConnErr.Controls.Add(this.picConnErrInfo);
             this.pnlConnErr.Controls.Add(this.lblConnErr);
             this.pnlConnErr.Dock = System.Windows.Forms.DockStyle.Top;
             this.pnlConnErr.Location = new System.Drawing.Point(0, 0);
@@ -939,16 +939,16 @@ namespace DraroTix.InstallKey.ClientSide
             this.pnlConnErr.Size = new System.Drawing.Size(474, 22);
             this.pnlConnErr.TabIndex = 19;
             // 
-            // pictureBox1
+            // picConnErrInfo
             // 
-            this.pictureBox1.BackgroundImage = global::DraroTix.InstallKey.ClientSide.Properties.Resources.about_16x16;
-            this.pictureBox1.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Center;
-            this.pictureBox1.Location = new System.Drawing.Point(401, 3);
-            this.pictureBox1.Name = "pictureBox1";
-            this.pictureBox1.Size = new System.Drawing.Size(19, 16);
-            this.pictureBox1.TabIndex = 2;
-            this.pictureBox1.TabStop = false;
-            this.pictureBox1.Click += new System.EventHandler(this.pictureBox1_Click);
+            this.picConnErrInfo.BackgroundImage = global::DraroTix.InstallKey.ClientSide.Properties.Resources.about_16x16;
+            this.picConnErrInfo.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Center;
+            this.picConnErrInfo.Location = new System.Drawing.Point(401, 3);
+            this.picConnErrInfo.Name = "picConnErrInfo";
+            this.picConnErrInfo.Size = new System.Drawing.Size(19, 16);
+            this.picConnErrInfo.TabIndex = 2;
+            this.picConnErrInfo.TabStop = false;
+            this.picConnErrInfo.Click += new System.EventHandler(this.picConnErrInfo_Click);
             // 
             // lblConnErr
             // 
@@ -1024,7 +1024,7 @@ namespace DraroTix.InstallKey.ClientSide
             this.panel4.ResumeLayout(false);
             this.panel4.PerformLayout();
             this.pnlConnErr.ResumeLayout(false);
-            ((System.ComponentModel.ISupportInitialize)(this.pictureBox1)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.picConnErrInfo)).EndInit();
             this.ResumeLayout(false);
             this.PerformLayout();
 
@@ -1095,7 +1095,7 @@ namespace DraroTix.InstallKey.ClientSide
         private System.Windows.Forms.Label label7;
         private System.Windows.Forms.Button btnAccept;
         private System.Windows.Forms.Label lblKaufzwang;
-        private System.Windows.Forms.PictureBox pictureBox1;
+        private System.Windows.Forms.PictureBox picConnErrInfo;
         private System.Windows.Forms.TextBox txtVoucherCode;
         private System.Windows.Forms.RadioButton rbGutschein;
 

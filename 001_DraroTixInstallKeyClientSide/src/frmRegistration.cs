@@ -267,7 +267,7 @@ namespace DraroTix.InstallKey.ClientSide
             // Offline only: the info icon gets a tooltip explaining why keys cannot be requested
             // online.
             if (!isOnline)
-                tooltip.SetToolTip(pictureBox1, "Leider ist es derzeit nicht möglich, neue Produktschlüssel via Internet anzufordern\noder das Produkt automatisch zu aktivieren.\nBitte kontaktieren Sie die Vertrieb GmbH unter support@vendor.example");
+                tooltip.SetToolTip(picConnErrInfo, "Leider ist es derzeit nicht möglich, neue Produktschlüssel via Internet anzufordern\noder das Produkt automatisch zu aktivieren.\nBitte kontaktieren Sie die Vertrieb GmbH unter support@vendor.example");
 
             if (Properties.Settings.Default.EnableTest) {
                 rbKauf.Checked = false;
@@ -503,7 +503,7 @@ namespace DraroTix.InstallKey.ClientSide
             }
         }
 
-        private void checkBox1_CheckedChanged(object sender, EventArgs e)
+        private void chkKeyManuell_CheckedChanged(object sender, EventArgs e)
         {
             foreach (Control c in grpKey.Controls)
             {
@@ -657,7 +657,7 @@ namespace DraroTix.InstallKey.ClientSide
         /// Read-only key boxes lose TabStop. ValidateChildren(ValidationConstraints.TabStop) then
         /// skips them, as it does every other control without a tab stop.
         /// </summary>
-        private void key1_ReadOnlyChanged(object sender, EventArgs e)
+        private void key_ReadOnlyChanged(object sender, EventArgs e)
         {
             ((TextBox)sender).TabStop = !((TextBox)sender).ReadOnly;
         }
@@ -1113,7 +1113,7 @@ namespace DraroTix.InstallKey.ClientSide
             }
         }
 
-        private void pictureBox1_Click(object sender, EventArgs e)
+        private void picConnErrInfo_Click(object sender, EventArgs e)
         {
             tooltip.Active = false;
             this.Update();
