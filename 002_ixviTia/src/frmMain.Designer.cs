@@ -44,7 +44,7 @@ namespace ixviTia
             this.lblBerechnungsart = new System.Windows.Forms.Label();
             this.cboBerechnungsart = new System.Windows.Forms.ComboBox();
             this.txtProjektbeschreibung = new System.Windows.Forms.TextBox();
-            this.panel19 = new System.Windows.Forms.Panel();
+            this.pnlNormverband = new System.Windows.Forms.Panel();
             this.lblNormverband = new System.Windows.Forms.Label();
             this.tabControlMain.SuspendLayout();
             this.tabPageGrundeinstellungen.SuspendLayout();
@@ -68,7 +68,7 @@ namespace ixviTia
             ((System.ComponentModel.ISupportInitialize)(this.pbHilfeFG)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.pbHilfeD2)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.pbHilfeK1)).BeginInit();
-            this.panel19.SuspendLayout();
+            this.pnlNormverband.SuspendLayout();
             this.SuspendLayout();
             // 
             // tabControlMain
@@ -94,7 +94,7 @@ namespace ixviTia
             this.tabPageGrundeinstellungen.Controls.Add(this.pbHilfeG2);
             this.tabPageGrundeinstellungen.Controls.Add(this.lblProjektbeschreibung);
             this.tabPageGrundeinstellungen.Controls.Add(this.txtProjektbeschreibung);
-            this.tabPageGrundeinstellungen.Controls.Add(this.panel19);
+            this.tabPageGrundeinstellungen.Controls.Add(this.pnlNormverband);
             this.tabPageGrundeinstellungen.Controls.Add(this.lblBerechnungsart);
             this.tabPageGrundeinstellungen.Controls.Add(this.cboBerechnungsart);
             this.tabPageGrundeinstellungen.Location = new System.Drawing.Point(4, 22);
@@ -364,15 +364,15 @@ namespace ixviTia
             this.txtProjektbeschreibung.TabIndex = 0;
             this.txtProjektbeschreibung.TextChanged += new System.EventHandler(this.txtProjektbeschreibung_TextChanged);
             // 
-            // panel19
+            // pnlNormverband
             // 
-            this.panel19.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
-            this.panel19.Controls.Add(this.lblNormverband);
-            this.panel19.Cursor = System.Windows.Forms.Cursors.Hand;
-            this.panel19.Location = new System.Drawing.Point(12, 556);
-            this.panel19.Name = "panel19";
-            this.panel19.Size = new System.Drawing.Size(560, 32);
-            this.panel19.MouseClick += new System.Windows.Forms.MouseEventHandler(this.panel19_MouseClick);
+            this.pnlNormverband.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
+            this.pnlNormverband.Controls.Add(this.lblNormverband);
+            this.pnlNormverband.Cursor = System.Windows.Forms.Cursors.Hand;
+            this.pnlNormverband.Location = new System.Drawing.Point(12, 556);
+            this.pnlNormverband.Name = "pnlNormverband";
+            this.pnlNormverband.Size = new System.Drawing.Size(560, 32);
+            this.pnlNormverband.MouseClick += new System.Windows.Forms.MouseEventHandler(this.pnlNormverband_MouseClick);
             // 
             // lblNormverband
             // 
@@ -381,7 +381,7 @@ namespace ixviTia
             this.lblNormverband.Name = "lblNormverband";
             this.lblNormverband.Size = new System.Drawing.Size(300, 13);
             this.lblNormverband.Text = "Normen und Richtlinien des Normungsverbands: www.norm-verband.example";
-            this.lblNormverband.MouseClick += new System.Windows.Forms.MouseEventHandler(this.panel19_MouseClick);
+            this.lblNormverband.MouseClick += new System.Windows.Forms.MouseEventHandler(this.pnlNormverband_MouseClick);
             // 
             // frmMain
             // 
@@ -420,8 +420,8 @@ namespace ixviTia
             ((System.ComponentModel.ISupportInitialize)(this.pbHilfeFG)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.pbHilfeD2)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.pbHilfeK1)).EndInit();
-            this.panel19.ResumeLayout(false);
-            this.panel19.PerformLayout();
+            this.pnlNormverband.ResumeLayout(false);
+            this.pnlNormverband.PerformLayout();
             this.ResumeLayout(false);
         }
 
@@ -453,7 +453,7 @@ namespace ixviTia
         private System.Windows.Forms.Label lblBerechnungsart;
         private System.Windows.Forms.ComboBox cboBerechnungsart;
         private System.Windows.Forms.TextBox txtProjektbeschreibung;
-        private System.Windows.Forms.Panel panel19;
+        private System.Windows.Forms.Panel pnlNormverband;
         private System.Windows.Forms.Label lblNormverband;
     }
 }

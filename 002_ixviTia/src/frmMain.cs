@@ -250,7 +250,7 @@ namespace ixviTia {
             this.pbHelpContentE.Image = img;
         }
 
-        private void panel19_MouseClick(object sender, MouseEventArgs e)
+        private void pnlNormverband_MouseClick(object sender, MouseEventArgs e)
         {
             string ove_link = "http://www.norm-verband.example/normung";
             System.Diagnostics.Process.Start(ove_link);
