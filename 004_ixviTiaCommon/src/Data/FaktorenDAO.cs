@@ -71,14 +71,14 @@ namespace ixviTia.Common.Data
                 criteria.Add(Restrictions.Eq("anzahl_kabelwannen", anzahlPritschen));
             }
 
-            F1Haeufung resultPt1 = criteria
+            F1Haeufung result = criteria
                 .SetMaxResults(1)
                 .UniqueResult<F1Haeufung>();
 
 
             // An exact circuit count in the generic layout takes precedence over a smaller count
             // in the requested layout.
-            if (resultPt1 == null)
+            if (result == null)
             {
                 criteria = session.CreateCriteria<F1Haeufung>()
                     .Add(Restrictions.Eq("verlegeart", 0))
@@ -90,9 +90,9 @@ namespace ixviTia.Common.Data
                     criteria.Add(Restrictions.Eq("anzahl_kabelwannen", anzahlPritschen));
                 }
 
-                resultPt1 = criteria.SetMaxResults(1).UniqueResult<F1Haeufung>();
+                result = criteria.SetMaxResults(1).UniqueResult<F1Haeufung>();
 
-                if (resultPt1 == null)
+                if (result == null)
                 {
 
                     criteria = session.CreateCriteria<F1Haeufung>()
@@ -107,12 +107,12 @@ namespace ixviTia.Common.Data
 
                      // Descending order with one result picks the nearest lower count; e.g. rows
                      // for 6 and 9 circuits with 7 requested yield the row for 6.
-                     resultPt1 = criteria
+                     result = criteria
                    .SetMaxResults(1).AddOrder(Order.Desc("stromkreisanzahl"))
                    .UniqueResult<F1Haeufung>();
 
 
-                    if (resultPt1 == null)
+                    if (result == null)
                     {
 
                         criteria = session.CreateCriteria<F1Haeufung>()
@@ -126,14 +126,14 @@ namespace ixviTia.Common.Data
                             criteria.Add(Restrictions.Eq("anzahl_kabelwannen", anzahlPritschen));
                         }
 
-                        resultPt1 = criteria
+                        result = criteria
                        .SetMaxResults(1).AddOrder(Order.Desc("stromkreisanzahl"))
                        .UniqueResult<F1Haeufung>();
                     }
                 }
             }
 
-            return resultPt1;
+            return result;
         }
     }
 }
