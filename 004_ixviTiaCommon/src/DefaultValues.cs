@@ -134,12 +134,12 @@ namespace ixviTia.Common
 			// StreamWriter writes UTF-8 without a byte-order mark by default, so UTF8Encoding
 			// decodes the bytes back to the same text. ToArray still works after Close has flushed
 			// and closed the stream.
-			StreamWriter sReder = new StreamWriter(sWrite);
-			UTF8Encoding unicodeEncoding = new UTF8Encoding();
+			StreamWriter writer = new StreamWriter(sWrite);
+			UTF8Encoding utf8Encoding = new UTF8Encoding();
 			try
 			{
-				xs.Serialize(sReder, this);
-				sReder.Close();
+				xs.Serialize(writer, this);
+				writer.Close();
 			}
 			catch (Exception e)
 			{
@@ -149,7 +149,7 @@ namespace ixviTia.Common
 				// that case.
 				return string.Empty;
 			}
-			return unicodeEncoding.GetString(sWrite.ToArray());
+			return utf8Encoding.GetString(sWrite.ToArray());
 		}
 		#endregion
 

@@ -119,12 +119,12 @@ namespace ixviTia.Common
 			MemoryStream sWrite = new MemoryStream();
 			// Same as in DefaultValues: closing flushes the default UTF-8 writer, and ToArray
 			// still reads the closed MemoryStream.
-			StreamWriter sr = new StreamWriter(sWrite);
-			UTF8Encoding unicodeEncoding = new UTF8Encoding();
+			StreamWriter writer = new StreamWriter(sWrite);
+			UTF8Encoding utf8Encoding = new UTF8Encoding();
 			try
 			{
-				xs.Serialize(sr, this);
-				sr.Close();
+				xs.Serialize(writer, this);
+				writer.Close();
 			}
 			catch (Exception e)
 			{
@@ -132,7 +132,7 @@ namespace ixviTia.Common
 					MessageBoxButtons.OK, MessageBoxIcon.Error);
 				return string.Empty;
 			}
-			return unicodeEncoding.GetString(sWrite.ToArray());
+			return utf8Encoding.GetString(sWrite.ToArray());
 		}
 
 		#endregion

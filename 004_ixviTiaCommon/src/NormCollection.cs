@@ -262,12 +262,12 @@ namespace ixviTia.Common
 		{
 			XmlSerializer xs = new XmlSerializer(typeof(NormCollection));
 			MemoryStream sWrite = new MemoryStream();
-			StreamWriter sReder = new StreamWriter(sWrite);
-			UTF8Encoding unicodeEncoding = new UTF8Encoding();
+			StreamWriter writer = new StreamWriter(sWrite);
+			UTF8Encoding utf8Encoding = new UTF8Encoding();
 			try
 			{
-				xs.Serialize(sReder, this);
-				sReder.Close();
+				xs.Serialize(writer, this);
+				writer.Close();
 			}
 			catch (Exception e)
 			{
@@ -275,7 +275,7 @@ namespace ixviTia.Common
 					MessageBoxButtons.OK, MessageBoxIcon.Error);
 				return string.Empty;
 			}
-			return unicodeEncoding.GetString(sWrite.ToArray());
+			return utf8Encoding.GetString(sWrite.ToArray());
 		}
 		#endregion
 
