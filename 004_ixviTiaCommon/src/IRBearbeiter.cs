@@ -72,24 +72,24 @@ namespace ixviTia.Common
             // Raised before serializing and cleared afterwards, also when serializing fails, so
             // Equals calls made during serialization return true.
             inEquals = true;
-            XmlSerializer s = new XmlSerializer(typeof(Bearbeiter));
+            XmlSerializer serializer = new XmlSerializer(typeof(Bearbeiter));
 			
             
-            StringWriter s1 = new StringWriter();
-            StringWriter s2 = new StringWriter();
+            StringWriter thisXml = new StringWriter();
+            StringWriter otherXml = new StringWriter();
             // Both objects are written to XML text; e.g. two separate instances built as (1, "A")
             // produce identical text and are equal.
             try
             {
-                s.Serialize(s1, this);
-                s.Serialize(s2, p);
+                serializer.Serialize(thisXml, this);
+                serializer.Serialize(otherXml, p);
             }
             finally
             {
                 inEquals = false;
             }
             return 
-                s1.ToString().Equals(s2.ToString());
+                thisXml.ToString().Equals(otherXml.ToString());
 		}
 
 		/// <summary>
