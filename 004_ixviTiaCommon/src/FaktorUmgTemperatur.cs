@@ -34,16 +34,16 @@ namespace ixviTia.Common
         /// isolierungId 1 is PVC, 2 rubber, 3 paper and 4 VPE. Any other id returns 1, meaning no
         /// correction.
         /// </summary>
-        public double getValue(int temp, long isolierungId)
+        public double getValue(int temperatur, long isolierungId)
         {
             if (isolierungId == 1)
-                return (this.getValuePVC(temp));
+                return (this.getValuePVC(temperatur));
             else if (isolierungId == 2)
-                return (this.getValueGummi(temp));
+                return (this.getValueGummi(temperatur));
             else if (isolierungId == 3)
-                return (this.getValuePapier(temp));
+                return (this.getValuePapier(temperatur));
             else if (isolierungId == 4)
-                return (this.getValueVPE(temp));
+                return (this.getValueVPE(temperatur));
             else
                 return 1;
         }
@@ -53,12 +53,12 @@ namespace ixviTia.Common
         /// interpolated factor; for example, with only rows 30 and 35 present, a temperature of 32
         /// gives 1.
         /// </summary>
-        public double getValuePVC(int temp)
+        public double getValuePVC(int temperatur)
         {
             double val = 1;
             for (int i = 0; i < this.pvcIsolierung.Length; i++)
             {
-                if (this.pvcIsolierung[i].kennung == temp)
+                if (this.pvcIsolierung[i].kennung == temperatur)
                 {
                     val = this.pvcIsolierung[i].value;
                     i = this.pvcIsolierung.Length;
@@ -67,12 +67,12 @@ namespace ixviTia.Common
             return val;
         }
 
-        public double getValueGummi(int temp)
+        public double getValueGummi(int temperatur)
         {
             double val = 1;
             for (int i = 0; i < this.gummiIsolierung.Length; i++)
             {
-                if (this.gummiIsolierung[i].kennung == temp)
+                if (this.gummiIsolierung[i].kennung == temperatur)
                 {
                     val = this.gummiIsolierung[i].value;
                     i = this.gummiIsolierung.Length;
@@ -81,12 +81,12 @@ namespace ixviTia.Common
             return val;
         }
 
-        public double getValuePapier(int temp)
+        public double getValuePapier(int temperatur)
         {
             double val = 1;
             for (int i = 0; i < this.papierIsolierung.Length; i++)
             {
-                if (this.papierIsolierung[i].kennung == temp)
+                if (this.papierIsolierung[i].kennung == temperatur)
                 {
                     val = this.papierIsolierung[i].value;
                     i = this.papierIsolierung.Length;
@@ -95,12 +95,12 @@ namespace ixviTia.Common
             return val;
         }
 
-        public double getValueVPE(int temp)
+        public double getValueVPE(int temperatur)
         {
             double val = 1;
             for (int i = 0; i < this.vpeIsolierung.Length; i++)
             {
-                if (this.vpeIsolierung[i].kennung == temp)
+                if (this.vpeIsolierung[i].kennung == temperatur)
                 {
                     val = this.vpeIsolierung[i].value;
                     i = this.vpeIsolierung.Length;
