@@ -162,8 +162,7 @@ namespace ixviTia.Common
 		/// </summary>
 		public SortedList<long, string> GetSorted()
 		{
-			SortedList<long, string> lSorted = new SortedList<long, string>();
-			return lSorted;
+			return new SortedList<long, string>();
 		}
 
 		/// <summary>
