@@ -106,23 +106,23 @@ namespace ixviTia.Common
 		/// </summary>
 		public static DefaultValues FromXml(string xml)
 		{
-			DefaultValues collection;
+			DefaultValues defaultValues;
 			// Returns null after showing a message when the XML cannot be deserialized, so callers
 			// must check for null.
 			XmlSerializer xs = new XmlSerializer(typeof(DefaultValues));
 			StringReader sReder = new StringReader(xml);
 			try
 			{
-				collection = (DefaultValues)xs.Deserialize(sReder);
+				defaultValues = (DefaultValues)xs.Deserialize(sReder);
 				sReder.Close();
 			}
 			catch (Exception e)
 			{
 				MessageBox.Show("Fehler beim Lesen der Normdaten.\n\n" + e.Message.ToString(), Settings.ProgramType,
 					MessageBoxButtons.OK, MessageBoxIcon.Error);
-				collection = null;
+				defaultValues = null;
 			}
-			return collection;
+			return defaultValues;
 		}
 		#endregion
 
