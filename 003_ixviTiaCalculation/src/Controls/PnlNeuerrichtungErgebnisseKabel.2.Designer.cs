@@ -6,7 +6,7 @@ namespace ixviTia.Calculation.Controls
 {
     public partial class PnlNeuerrichtungErgebnisseKabel : UserControl
     {
-        private void InitializeComponentPart4()
+        private void InitializeBilderUndFaktoren()
         {
             ComponentResourceManager resources = new ComponentResourceManager(typeof(PnlNeuerrichtungErgebnisseKabel));
             lblZs2.TextAlign = ContentAlignment.TopRight;

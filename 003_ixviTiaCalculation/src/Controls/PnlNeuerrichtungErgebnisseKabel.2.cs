@@ -13,7 +13,7 @@ namespace ixviTia.Calculation.Controls
   		/// <summary>
   		/// Every clickable control routes to panel21_MouseClick; its Tag names the help topic.
   		/// </summary>
-  		private void InitializeComponentPart3()
+  		private void InitializeKontrollen()
 		{
 			System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(PnlNeuerrichtungErgebnisseKabel));
 			this.lblSpannungsabfallProz.Size = new System.Drawing.Size(35, 13);

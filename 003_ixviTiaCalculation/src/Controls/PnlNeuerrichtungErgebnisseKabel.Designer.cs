@@ -1154,9 +1154,9 @@ namespace ixviTia.Calculation.Controls
             // liLaBstrom
             // 
             liLaBstrom.ActiveLinkColor = System.Drawing.Color.Blue;
-            InitializeComponentPart2();
-            InitializeComponentPart3();
-            InitializeComponentPart4();
+            InitializeErgebnisse();
+            InitializeKontrollen();
+            InitializeBilderUndFaktoren();
         }
         #endregion
     }

@@ -8,8 +8,9 @@ namespace ixviTia.Calculation.Controls
     /// <summary>
     /// The results of the new installation of a cable: the inputs they rest on, the cross-sections
     /// by each rule, the reduction factors and the checks of the Kontrolle tab. The controls come
-    /// from the designer parts (InitializeComponent and its parts 2 to 4); this part holds their
-    /// fields, fills them from the project and handles their clicks.
+    /// from the designer parts (InitializeComponent, InitializeErgebnisse, InitializeKontrollen and
+    /// InitializeBilderUndFaktoren); this part holds their fields, fills them from the project and
+    /// handles their clicks.
     /// </summary>
     public partial class PnlNeuerrichtungErgebnisseKabel
     {

@@ -16,7 +16,7 @@ namespace ixviTia.Calculation.Controls
         /// Lays out the result controls; the Kurz and Brand panels start hidden, and click targets
         /// share handlers, each with its own Tag.
         /// </summary>
-        private void InitializeComponentPart2()
+        private void InitializeErgebnisse()
         {
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(PnlNeuerrichtungErgebnisseKabel));
 
