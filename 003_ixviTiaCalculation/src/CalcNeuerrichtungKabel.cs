@@ -146,14 +146,14 @@ namespace ixviTia.Calculation
         /// </summary>
         public void checkLeitfaehigkeit()
         {
-            double cu = 0, al = 0;
+            double al = 0, cu = 0;
 
             foreach (ListValue item in dfltValues.leiter)
             {
-                if (item.id == 1) cu = item.value;
-                if (item.id == 2) al = item.value;
+                if (item.id == 1) al = item.value;
+                if (item.id == 2) cu = item.value;
             }
-            eingabePanel.changeLeitfaehigkeit(cu, al);
+            eingabePanel.changeLeitfaehigkeit(al, cu);
         }
 
         public void setPanelValues()

@@ -135,17 +135,17 @@ namespace ixviTia.Calculation
     /// </summary>
     public void checkLeitfaehigkeit()
     {
-      double kupferVal = 0;
       double aluVal = 0;
+      double kupferVal = 0;
 
-      // Id 1 feeds kupferVal and id 2 aluVal. A missing id passes 0, and for a duplicate id the
+      // Id 1 feeds aluVal and id 2 kupferVal. A missing id passes 0, and for a duplicate id the
       // last entry wins.
-      foreach (ListValue tmp in this.dfltValues.leiter) 
+      foreach (ListValue leiter in this.dfltValues.leiter) 
       {
-        if (tmp.id == 1) kupferVal = tmp.value;
-        if (tmp.id == 2) aluVal = tmp.value;
+        if (leiter.id == 1) aluVal = leiter.value;
+        if (leiter.id == 2) kupferVal = leiter.value;
       }
-      this.eingabePanel.changeLeitfaehigkeit(kupferVal, aluVal); 
+      this.eingabePanel.changeLeitfaehigkeit(aluVal, kupferVal); 
     }
     /// <summary>
     /// Setze alle Eingabepanel Werte aus aktuellem Projekt

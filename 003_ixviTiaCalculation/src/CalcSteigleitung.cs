@@ -127,19 +127,19 @@ namespace ixviTia.Calculation
 
         public void checkLeitfaehigkeit()
         {
-            double kuL = 0.0;
             double alL = 0.0;
-            // Ids 1 and 2 are read as copper and aluminium conductivity. A missing id leaves 0.0,
+            double kuL = 0.0;
+            // Ids 1 and 2 are read as aluminium and copper conductivity. A missing id leaves 0.0,
             // and with duplicate ids the last one wins.
             foreach (ListValue item in dfltValues.leiter)
             {
                 if (item.id == 1)
-                    kuL = item.value;
-                if (item.id == 2)
                     alL = item.value;
+                if (item.id == 2)
+                    kuL = item.value;
             }
 
-            eingabePanel.changeLeitfaehigkeit(kuL, alL); //Kupfer und Aluminium
+            eingabePanel.changeLeitfaehigkeit(alL, kuL); //Aluminium und Kupfer
         }
 
         public void setPanelValues()
