@@ -468,7 +468,7 @@ namespace ixviTia.Calculation
             this.actualProject.v_faktorTemp = this.normValues.tableFaktorTemperatur.getValue(this.actualProject.eingabeUmgTemperatur, this.actualProject.eingabeIsolierung.Value);
 
             //Schleife überprüft die Korrektheit des gewählten Querschnitt nach berechnetm Dauerstrom
-            while (rc && (this.actualProject.ergIz < this.actualProject.ergIn || (this.actualProject.eingabeKennlinie.Value > 3 && !this.CheckSchaltstromRegel())))
+            while (rc && (this.actualProject.ergIz < this.actualProject.ergIn || (this.actualProject.eingabeKennlinie.Value > (int)CalcValues.Kennlinie.Motor && !this.CheckSchaltstromRegel())))
             {
 
                 // Each pass asks the table for the next section above the current ergQuerNorm,

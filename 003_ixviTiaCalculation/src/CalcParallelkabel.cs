@@ -365,7 +365,7 @@ namespace ixviTia.Calculation
       double[] tmpAmax = new double[2];
 
       //ermittle Bemessungsstrom für Amax (groesste gestrichelte Anlage)
-      if (this.actualProject.eingabeIsolierung.Value == 3)
+      if (this.actualProject.eingabeIsolierung.Value == (int)LeiterIsoliereung.PapierMassekabel)
       {
         // Insulation value 3 uses getNextQuerStromPapier, which takes no voltage id. All other
         // values use getNextQuerStromKunst.
@@ -395,7 +395,7 @@ namespace ixviTia.Calculation
     {
       double[] tmpAmax = new double[2];
 
-      if (this.actualProject.eingabeIsolierung.Value == 3)
+      if (this.actualProject.eingabeIsolierung.Value == (int)LeiterIsoliereung.PapierMassekabel)
       {
         tmpAmax = normValues.tableBemStromEnergiekabel.getNextQuerStromPapier(this.actualProject.eingabeLeiter.id, this.actualProject.v_anzAdern, this.actualProject.eingabeVerlegung.Value, this.actualProject.v_maxAneu);
       }
@@ -509,7 +509,7 @@ namespace ixviTia.Calculation
       double[] tmpQBstrom = new double[2];
 
       //Beluastbarkeit-Tabellen
-      if (this.actualProject.eingabeIsolierung.Value == 3)
+      if (this.actualProject.eingabeIsolierung.Value == (int)LeiterIsoliereung.PapierMassekabel)
       {
         tmpQBstrom = this.normValues.tableBemStromEnergiekabel.getNextQuerStromPapier(this.actualProject.eingabeLeiter.id, this.actualProject.v_anzAdern, this.actualProject.eingabeVerlegung.Value, this.actualProject.ergQuerNorm);
       }
@@ -588,7 +588,7 @@ namespace ixviTia.Calculation
 
       switch (this.actualProject.eingabeStromkreis.Value)
       {
-        case 1: //Endstromkreis
+        case (int)Stromkreis.Endstromkreis:
 
           // The factor depends on ergIn, so setIn must have chosen a fuse before this check. A 0
           // factor ends the check with an error.
@@ -665,7 +665,7 @@ namespace ixviTia.Calculation
             MessageBox.Show(this.actualProject.message, Settings.ProgramType, MessageBoxButtons.OK, MessageBoxIcon.Error);
           }
           break;
-        case 2: //Verteilungsstromkreis
+        case (int)Stromkreis.Verteilungsstromkreis:
 
           // The cast drops any fractional part of eingabeSpannungKurz before the table lookup.
           this.actualProject.v_FaktorKurz = this.normValues.tableFaktorAussschaltstrom.getFaktorVerteilungsNetz((int)this.actualProject.eingabeSpannungKurz);

@@ -363,7 +363,7 @@ namespace ixviTia.Calculation
         public bool CalcMaxDauerstrom()
         {
             //next step is to get the new Dauerstrom (if necessary) FIRST get the De value for later query
-            while (rc && (actualProject.ergIz < actualProject.ergIn || (actualProject.eingabeKennlinie.Value > 3 && !this.CheckSchaltstromRegel())))
+            while (rc && (actualProject.ergIz < actualProject.ergIn || (actualProject.eingabeKennlinie.Value > (int)CalcValues.Kennlinie.Motor && !this.CheckSchaltstromRegel())))
             {
                 double[] res= new double[2];
                 switch (actualProject.eingabeIsolierung.Value)
