@@ -175,9 +175,7 @@ namespace ixviTia.Calculation
 
         public string validateInputValues()
         {
-            string val;
-            val = eingabePanel.validateValues();
-            return val;
+            return eingabePanel.validateValues();
         }
 
         public string validateVerlegungsValues()
@@ -511,21 +509,21 @@ namespace ixviTia.Calculation
             switch (actualProject.eingabeKennlinie.Value)
             {
                 case 4:
-                    konstante = normValues.tableNennstromKonstanten.getGGDDOvalue((double)actualProject.ergIn);
+                    konstante = normValues.tableNennstromKonstanten.getGGDDOvalue(actualProject.ergIn);
                     break;
                 case 5:
-                    konstante = normValues.tableNennstromKonstanten.getGGNHvalue((double)actualProject.ergIn);
+                    konstante = normValues.tableNennstromKonstanten.getGGNHvalue(actualProject.ergIn);
                     break;
                 case 6:
                 case 7:
-                    konstante = normValues.tableNennstromKonstanten.getLUvalue((double)actualProject.ergIn);
+                    konstante = normValues.tableNennstromKonstanten.getLUvalue(actualProject.ergIn);
                     break;
             }
             // Rule: In times the characteristic constant must not exceed 1.45 times Iz. For
             // example, In = 25 and a constant of 1.6 give 40, so Iz must be at least 27.6.
             // Characteristic values other than 4 to 7 leave the constant at 0, so the rule always
             // passes.
-            if ((double)actualProject.ergIn * konstante <= (double)actualProject.ergIz * 1.45)
+            if (actualProject.ergIn * konstante <= actualProject.ergIz * 1.45)
                 return true;
             else
                 return false;

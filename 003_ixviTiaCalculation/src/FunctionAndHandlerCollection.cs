@@ -25,7 +25,7 @@ namespace ixviTia.Calculation
 
             // Reject the key if it is not valid or would add a second decimal comma
             if ((validChars.IndexOf(e.KeyChar.ToString()) < 0) ||
-                ((textBox.Text.ToString().IndexOf(",") >= 0) && (e.KeyChar.ToString() == ",")))
+                ((textBox.Text.IndexOf(",") >= 0) && (e.KeyChar.ToString() == ",")))
             {
                 e.Handled = true;
             }
