@@ -617,8 +617,8 @@ namespace ixviTia.Calculation
             }
             else if (this.actualProject.ergQuerBrand > this.actualProject.ergQuerNorm)
             {
-                double[] temp3 = this.normValues.tableBemStromEnergiekabel.getNextQuerschnitt(this.actualProject.ergQuerBrand, this.actualProject.v_anzAdern);
-                this.actualProject.ergQuerNorm = temp3[0];
+                double[] nextQuer = this.normValues.tableBemStromEnergiekabel.getNextQuerschnitt(this.actualProject.ergQuerBrand, this.actualProject.v_anzAdern);
+                this.actualProject.ergQuerNorm = nextQuer[0];
 
                 // A next section of 0 or less means the fire section is beyond the table.
                 if (!(actualProject.ergQuerNorm > 0))
@@ -656,7 +656,7 @@ namespace ixviTia.Calculation
         /// </summary>
         public bool GetKurzQuer()
         {
-            double[] tempDoubleVals;
+            double[] newQuer;
             switch (this.actualProject.eingabeStromkreis.Value)
             {
                 case (int)Stromkreis.Endstromkreis:
@@ -674,8 +674,8 @@ namespace ixviTia.Calculation
                         // impedance is found.
                         while (rc && actualProject.v_VergleichsspannungEndstromkreis > actualProject.eingabeSpannungKurz)
                         {
-                            tempDoubleVals = normValues.tableBemStromEnergiekabel.getNewQuerschnitt(actualProject.ergQuerKurz, actualProject.v_anzAdern);
-                            actualProject.ergQuerKurz = tempDoubleVals[0];
+                            newQuer = normValues.tableBemStromEnergiekabel.getNewQuerschnitt(actualProject.ergQuerKurz, actualProject.v_anzAdern);
+                            actualProject.ergQuerKurz = newQuer[0];
                             if (actualProject.ergQuerKurz != 0)
                             {
                                 actualProject.ergQuerNorm = actualProject.ergQuerKurz;
@@ -731,8 +731,8 @@ namespace ixviTia.Calculation
                     // Besides the voltage comparison, the loop also stops when ergZs is 0.
                     while (rc && actualProject.v_VergleichsspannungVerteilnetz > actualProject.eingabeSpannung.value && actualProject.ergZs != 0)
                     {
-                        tempDoubleVals = normValues.tableBemStromEnergiekabel.getNewQuerschnitt(actualProject.ergQuerKurz, actualProject.v_anzAdern);
-                        actualProject.ergQuerKurz = tempDoubleVals[0];
+                        newQuer = normValues.tableBemStromEnergiekabel.getNewQuerschnitt(actualProject.ergQuerKurz, actualProject.v_anzAdern);
+                        actualProject.ergQuerKurz = newQuer[0];
                         if (actualProject.ergQuerKurz != 0)
                         {
                             actualProject.ergQuerNorm = actualProject.ergQuerKurz;

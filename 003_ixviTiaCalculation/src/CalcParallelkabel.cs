@@ -745,12 +745,12 @@ namespace ixviTia.Calculation
     /// </summary>
     public void calcSpannungsabfall()
     {
-      double[] tmpQ;
+      double[] newQuer;
 
-      double tmpParaKabel = 0.0;
+      double summeParaKabel = 0.0;
 
       //Summiere alle bereits vorhandenen Kabel
-      for (int i = 0; i < actualProject.eingabeParaKabel.Length; i++) tmpParaKabel = tmpParaKabel + actualProject.eingabeParaKabel[i];
+      for (int i = 0; i < actualProject.eingabeParaKabel.Length; i++) summeParaKabel = summeParaKabel + actualProject.eingabeParaKabel[i];
 
       // Without a load-based result the search starts from 0. Otherwise it continues from the size
       // already chosen in CalculateCable.
@@ -760,11 +760,11 @@ namespace ixviTia.Calculation
       // The loop steps up until the existing cables plus the new one reach ergQuerSpann. With
       // existing 95 and 70 mm² (165) and ergQuerSpann 240, the new cable needs at least 75, so 70
       // fails and the first table size of 75 or more ends the loop.
-      while (this.actualProject.ergQuerSpann > (tmpParaKabel + this.actualProject.ergQuerSpannPara) && !this.actualProject.showMessage)
+      while (this.actualProject.ergQuerSpann > (summeParaKabel + this.actualProject.ergQuerSpannPara) && !this.actualProject.showMessage)
       {
-        tmpQ = this.normValues.tableBemStromEnergiekabel.getNewQuerschnitt(this.actualProject.ergQuerSpannPara, this.actualProject.v_anzAdern);
+        newQuer = this.normValues.tableBemStromEnergiekabel.getNewQuerschnitt(this.actualProject.ergQuerSpannPara, this.actualProject.v_anzAdern);
 
-        this.actualProject.ergQuerSpannPara = tmpQ[0];
+        this.actualProject.ergQuerSpannPara = newQuer[0];
         this.actualProject.ergQuerNorm = this.actualProject.ergQuerSpannPara;
 
         //Message wenn maxQuerschnitt von Programm überschritten wird (300mm²)
